@@ -56,11 +56,12 @@ namespace Lormebex.Ciaza.Ciaza16
 
 		public void Otworz(Ciaza16DataModule nowy)
 		{
+			zakladki.Focus();
+			zakladki.TabPages.Clear();
 			aktywna = null;
 			module = nowy;
 			Text = module.NazwaBadania();
 			lekarz.Text = "Badanie wykonał: " + module.GetString(Ciaza16DataModule.BADANIE_KEY);
-			zakladki.TabPages.Clear();
 			Dodaj("Dane pacjentki", new Page1());
 			Dodaj("Płód", new Page2());
 			Dodaj("Anatomia", new SBPage1());

@@ -26,5 +26,20 @@ namespace Ciaza16.Tests
 			Assert.Equal(User.Current.Podpis, okno.Module.GetString(Ciaza16DataModule.BADANIE_KEY));
 			okno.Close();
 		}
+
+		[Fact]
+		public void OpenedExaminationKeepsItsOwnFetusesNotThoseOfThePagesItReplaces()
+		{
+			MainForm okno = new MainForm();
+			okno.Show();
+			okno.Zakladki.SelectedIndex = 1;
+			((Page2)okno.Zakladki.TabPages[1].Controls[0]).PlodSelector.Dodaj();
+			okno.Zakladki.SelectedIndex = 2;
+			((SBPage1)okno.Zakladki.TabPages[2].Controls[0]).KosmowkaSelector.Controls[1].Focus();
+			Assert.Equal(2, okno.Module.GetDataList(Ciaza16DataModule.PLODY_KEY).Count);
+			okno.Otworz(Nowe());
+			Assert.Equal(1, okno.Module.GetDataList(Ciaza16DataModule.PLODY_KEY).Count);
+			okno.Close();
+		}
 	}
 }
