@@ -803,7 +803,7 @@ namespace Lormebex.Ciaza.Ciaza16
             int brzuch_check = GetInt(ANAT_BRZUCH_CHECK);
             if (brzuch_check == 4)
             {
-                render.Write("Zaburzenia ciągłości przedniej ściany brzucha: nie uwidoczniono.");
+                render.Write("Zaburzenia ciągłości przedniej ściany brzucha: nie uwidoczniono. ");
             }
             else if (brzuch_check > 0 && brzuch_check < 4 || !EmptyVal(ANAT_BRZUCH_TXT7))
             {
@@ -825,7 +825,7 @@ namespace Lormebex.Ciaza.Ciaza16
                     if (brzuch_check > 0) { render.Write(", "); }
                     render.Write(GetString(ANAT_BRZUCH_TXT7));
                 }
-                render.Write(".");
+                render.Write(". ");
             }
 
             switch (GetInt(ANAT_BRZUCH_RADIO7))
@@ -1158,7 +1158,7 @@ namespace Lormebex.Ciaza.Ciaza16
                         int coachk = GetInt(SERCE_CoACHECK_KEY);
                         if (coachk == (coachk | 1) && GetDouble(SERCE_CoADOUBLE_KEY) > 0.0)
                             tmp_coa += "zwężenie aorty na poziomie " + GetDouble(SERCE_CoADOUBLE_KEY).ToString(CultureInfo.InvariantCulture) + ", ";
-                        if (coachk == (coachk | 2)) tmp_coa += "dysproporcja wielkości komór na korzyść lewej komory, ";
+                        if (coachk == (coachk | 2)) tmp_coa += "dysproporcja wielkości komór na korzyść prawej komory, ";
                         if (coachk == (coachk | 4)) tmp_coa += "dysproporcja obrazu trzech naczyń (aorta węższa od pnia płucnego), ";
                         render.Font(Render.DefaultUnderlineFont);
                     }
@@ -1360,11 +1360,11 @@ namespace Lormebex.Ciaza.Ciaza16
                             {
                                 tmp_het += "serce: " + GetString(SERCE_HETEROTAKSJATEXTPOLISPLENIA_KEY) + ", ";
                             }
-                            else if (chkPolySpl == (chkPolySpl | 64)) { tmp_het += "aorta położona centralnie, "; }
-                            else if (chkPolySpl == (chkPolySpl | 1)) { tmp_het += "żołądek i wątroba po lewej stronie, "; }
-                            else if (chkPolySpl == (chkPolySpl | 2)) { tmp_het += "żołądek i wątroba po prawej stronie, "; }
-                            else if (chkPolySpl == (chkPolySpl | 4)) { tmp_het += "żyła główna górna dodatkowa, "; }
-                            else if (chkPolySpl == (chkPolySpl | 16))
+                            if (chkPolySpl == (chkPolySpl | 64)) { tmp_het += "aorta położona centralnie, "; }
+                            if (chkPolySpl == (chkPolySpl | 1)) { tmp_het += "żołądek i wątroba po lewej stronie, "; }
+                            if (chkPolySpl == (chkPolySpl | 2)) { tmp_het += "żołądek i wątroba po prawej stronie, "; }
+                            if (chkPolySpl == (chkPolySpl | 4)) { tmp_het += "żyła główna górna dodatkowa, "; }
+                            if (chkPolySpl == (chkPolySpl | 16))
                             {
                                 tmp_het += "blok przedsionkowo-komorowy ";
                                 int polyBlok = GetInt(SERCE_HETEROTAKSJARADIOBLOK_KEY);
@@ -1372,8 +1372,8 @@ namespace Lormebex.Ciaza.Ciaza16
                                 if (polyBlok == 2) tmp_het += "2 stopnia, ";
                                 if (polyBlok == 3) tmp_het += "3 stopnia, ";
                             }
-                            else if (chkPolySpl == (chkPolySpl | 8)) { tmp_het += "'przerwanie' ciągłości żyły głównej dolnej, "; }
-                            else if (chkPolySpl == (chkPolySpl | 32)) { tmp_het += "żyła nieparzysta poszerzona, przebiega grzbietowo od aorty, "; }
+                            if (chkPolySpl == (chkPolySpl | 8)) { tmp_het += "'przerwanie' ciągłości żyły głównej dolnej, "; }
+                            if (chkPolySpl == (chkPolySpl | 32)) { tmp_het += "żyła nieparzysta poszerzona, przebiega grzbietowo od aorty, "; }
                         }
                         render.Font(Render.DefaultUnderlineFont);
                     }

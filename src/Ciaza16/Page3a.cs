@@ -66,7 +66,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			"obniżona kurczliwość lewej komory", "prędkość maksymalna w Ao wstępującej");
 		public NumericTextBox SerceASAoDouble = PageHelper.Liczba();
 		public CheckBoxMy SerceCoA = Wada("koarktacja aorty (CoA)");
-		public FlowLayoutPanel SerceCoAPanel = Pion("zwężenie aorty na poziomie", "dysproporcja wielkości komór na korzyść lewej komory",
+		public FlowLayoutPanel SerceCoAPanel = Pion("zwężenie aorty na poziomie", "dysproporcja wielkości komór na korzyść prawej komory",
 			"dysproporcja obrazu trzech naczyń (aorta węższa od pnia płucnego)");
 		public NumericTextBox SerceCoAAortaDouble = PageHelper.Liczba();
 		public CheckBoxMy SercePrzerwanyLuk = Wada("przerwany łuk aorty (IAA)");

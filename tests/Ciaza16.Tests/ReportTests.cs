@@ -74,7 +74,19 @@ namespace Ciaza16.Tests
 			Assert.Contains("koarktacja aorty (CoA) - nieoceniono", t);
 			Assert.DoesNotContain("dysproporcja wielkości komór", t);
 			p[PlodDataModule.SERCE_CoA_KEY] = "1;koarktacja aorty (CoA)";
-			Assert.Contains("dysproporcja wielkości komór na korzyść lewej komory", Raport(m));
+			Assert.Contains("dysproporcja wielkości komór na korzyść prawej komory", Raport(m));
+		}
+
+		[Fact]
+		public void LeftIsomerismWritesEveryTickedFinding()
+		{
+			Ciaza16DataModule m = Nowe();
+			PlodDataModule p = Plod(m, 1);
+			p[PlodDataModule.SERCE_WYBOR_KEY] = false;
+			p[PlodDataModule.SERCE_HETEROTAKSJA_KEY] = "1;heterotaksja";
+			p[PlodDataModule.SERCE_HETEROTAKSJARADIO_KEY] = 2;
+			p[PlodDataModule.SERCE_HETEROTAKSJACHECKPOLISPLENIA_KEY] = 1 | 4 | 64;
+			Assert.Contains("aorta położona centralnie, żołądek i wątroba po lewej stronie, żyła główna górna dodatkowa", Raport(m));
 		}
 
 		[Theory]
