@@ -152,7 +152,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				this[KOMENTARZ_KEY] = page.Komentarz.Text;
 				this[ENABLED_DATA_KEY] = GetCheckBoxData(page);
 				GetChildData(PLODY_KEY, page.PrzeplywyPlodu, page.PrzeplywyPlodu.PrzeplywySelector);
-				this[GLOWICATV_KEY] = GetRadioData(page.DlugocSzyjkiGroup);
+				this[GLOWICATV_KEY] = GetRadioData(page.DlugoscSzyjkiGroup);
 				this[UKM_KEY] = page.UKM.Text;
 				this[RISK_WYKRES_KEY] = page.WykresRiskPoronCheck.Checked;
 			}
@@ -229,7 +229,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				page.SzerokoscKanalu.Text = GetDouble(SZEROKOSC_KEY).ToString(INV);
 				page.KomentarzSzyjki.Text = GetString(KOMENTARZ_SZYJKI_KEY);
 				page.Komentarz.Text = GetString(KOMENTARZ_KEY);
-				SetRadioData(GLOWICATV_KEY, page.DlugocSzyjkiGroup);
+				SetRadioData(GLOWICATV_KEY, page.DlugoscSzyjkiGroup);
 				SetCheckBoxData(ENABLED_DATA_KEY, page);
 				SetChildData(PLODY_KEY, page.PrzeplywyPlodu, page.PrzeplywyPlodu.PrzeplywySelector);
 				page.UKM.Text = GetString(UKM_KEY);

@@ -67,7 +67,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				// state, separate from the HLs and FLs numeric values above them.
 				base[HLs_KEYC] = page2.checkBoxspodzHL.Checked;
 				base[FLs_KEYC] = page2.checkBoxspodzFL.Checked;
-				base[HL_KEYC] = page2.checkBox11.Checked;
+				base[HL_KEYC] = page2.checkBoxHL.Checked;
 				// The ratios and the mean age are taken as the text shown in their boxes and are
 				// not worked out here from BPD, HC, AC or FL. Whatever the page displays at call
 				// time is what gets stored, including an empty string.
@@ -106,7 +106,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			if (control is SBPage1)
 			{
 				SBPage1 sbPage1 = (SBPage1)control;
-				base[SZYJA_UWID] = sbPage1.checkBox14.Checked;
+				base[SZYJA_UWID] = sbPage1.checkBoxSzyjaNieUwid.Checked;
 				base[UKM_LN_KEY] = sbPage1.ukm_ln.DoubleValue;
 				base[UKM_PN_KEY] = sbPage1.ukm_pn.DoubleValue;
 				base[CZASZKA_ROZMIAR_KEY] = sbPage1.txtCzaszka1.Text;
@@ -282,29 +282,25 @@ namespace Lormebex.Ciaza.Ciaza16
 				base[SERCE_HETEROTAKSJACHECKPOLISPLENIA_KEY] = GetCheckBoxData(page3a.SerceHeterotaksjaPolispleniaPanel);
 				base[SERCE_HETEROTAKSJATEXTASPLENIA_KEY] = page3a.SerceHeterotaksjaAspleniaText.Text;
 				base[SERCE_HETEROTAKSJATEXTPOLISPLENIA_KEY] = page3a.SerceHeterotaksjaPolispleniaText.Text;
-				// These two assignments cross the names: the key containing POLISPLENIA takes the
-				// Asplenia left-isomerism text, and the key containing ASPLENIA takes the
-				// right-isomerism text. Any reader of these keys has to follow the keys as
-				// assigned here, not the names.
-				base[SERCE_HETEROTAKSJATEXTPOLISPLENIA_KEYIZO] = page3a.SerceHeterotaksjaAspleniaTextIzomeryzmLewo.Text;
+				base[SERCE_HETEROTAKSJATEXTPOLISPLENIA_KEYIZO] = page3a.SerceHeterotaksjaPolispleniaTextIzomeryzmLewo.Text;
 				base[SERCE_HETEROTAKSJATEXTASPLENIA_KEYIZO] = page3a.SerceHeterotaksjaAspleniaTextIzomeryzmPrawo.Text;
 				base[SERCE_EKTOPIACORDIS_KEY] = GetCheckBoxMy(page3a.SerceEktopiaCordis);
 				base[SERCE_GUZ_KEY] = GetCheckBoxMy(page3a.SerceGuzSerca);
 				base[SERCE_OGNISKOHIPERECHOGENICZNE_KEY] = GetCheckBoxMy(page3a.SerceOgniskoHiper);
 				base[SERCE_INNE_KEY] = GetCheckBoxMy(page3a.SerceInne);
-				// The generically named panels and text boxes pair up by number, each radio choice
+				// Each panel pairs with the text box of the same name, each radio choice
 				// with its own comment text, under the location, size, effusion, rhythm and
 				// crossing keys.
-				base[SERCE_LOK_RADIO] = GetRadioData(page3a.panel1);
-				base[SERCE_LOK_TXT] = page3a.textBox1.Text;
-				base[SERCE_WIELK_RADIO] = GetRadioData(page3a.panel2);
-				base[SERCE_WIELK_TXT] = page3a.textBox2.Text;
-				base[SERCE_WYSIEK_RADIO] = GetRadioData(page3a.panel4);
-				base[SERCE_WYSIEK_TXT] = page3a.textBox4.Text;
-				base[SERCE_RYTM_RADIO] = GetRadioData(page3a.panel5);
-				base[SERCE_RYTM_TXT] = page3a.textBox5.Text;
-				base[SERCE_KRZYZ_RADIO] = GetRadioData(page3a.panel6);
-				base[SERCE_KRZYZ_TXT] = page3a.textBox6.Text;
+				base[SERCE_LOK_RADIO] = GetRadioData(page3a.panelPolozenie);
+				base[SERCE_LOK_TXT] = page3a.textBoxPolozenie.Text;
+				base[SERCE_WIELK_RADIO] = GetRadioData(page3a.panelWielkosc);
+				base[SERCE_WIELK_TXT] = page3a.textBoxWielkosc.Text;
+				base[SERCE_WYSIEK_RADIO] = GetRadioData(page3a.panelWysiek);
+				base[SERCE_WYSIEK_TXT] = page3a.textBoxWysiek.Text;
+				base[SERCE_RYTM_RADIO] = GetRadioData(page3a.panelRytmSerca);
+				base[SERCE_RYTM_TXT] = page3a.textBoxRytmSerca.Text;
+				base[SERCE_KRZYZ_RADIO] = GetRadioData(page3a.panelSkrzyzowanie);
+				base[SERCE_KRZYZ_TXT] = page3a.textBoxSkrzyzowanie.Text;
 			}
 			// Przeplywy holds the Doppler readings: the umbilical artery and middle cerebral
 			// artery indices, the ratios, the uterine arteries, the venous duct and the peripheral
@@ -320,7 +316,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				base[PEPOWINA_SD_KEY] = przeplywy.PepowinaSD.DoubleValue;
 				base[SRODKOWA_PI_KEY] = przeplywy.SrodkowaPI.DoubleValue;
 				base[SRODKOWA_RI_KEY] = przeplywy.SrodkowaRI.DoubleValue;
-				base[SRODKOWA_SD_KEY] = przeplywy.SrodkowaDS.DoubleValue;
+				base[SRODKOWA_SD_KEY] = przeplywy.SrodkowaSD.DoubleValue;
 				// CPP and CPR are stored as displayed text, not worked out from the umbilical and
 				// middle cerebral index values stored just above.
 				base[CPP_KEY] = przeplywy.CPP.Text;
@@ -355,8 +351,8 @@ namespace Lormebex.Ciaza.Ciaza16
 				// restores their choices on a later exam.
 				base[GA_OBD_CHECK] = GetCheckBoxPanelData(pageAC.OBDPanel);
 				base[GA_FIB_CHECK] = GetCheckBoxPanelData(pageAC.FIBPanel);
-				base[GA_IOD_CHECK] = GetCheckBoxPanelData(pageAC.IODPANEL);
-				base[GA_FT_CHECK] = GetCheckBoxPanelData(pageAC.FTPanle);
+				base[GA_IOD_CHECK] = GetCheckBoxPanelData(pageAC.IODPanel);
+				base[GA_FT_CHECK] = GetCheckBoxPanelData(pageAC.FTPanel);
 				base[FIB_KEY] = pageAC.FIB.DoubleValue;
 				base[FT_KEY] = pageAC.FT.DoubleValue;
 				base[OBD_KEY] = pageAC.OBD.DoubleValue;

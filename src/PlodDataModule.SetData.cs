@@ -28,7 +28,7 @@ namespace Lormebex.Ciaza.Ciaza16 {
 				page.HLSpodz.Text = GetDouble(HLs_KEY).ToString(CultureInfo.InvariantCulture);
 				page.checkBoxspodzHL.Checked = GetBool(HLs_KEYC);
 				page.checkBoxspodzFL.Checked = GetBool(FLs_KEYC);
-				page.checkBox11.Checked = GetBool(HL_KEYC);
+				page.checkBoxHL.Checked = GetBool(HL_KEYC);
 				page.FLBPD.Text = GetString(FL_BPD_KEY);
 				page.FLHC.Text = GetString(FL_HC_KEY);
 				page.FLAC.Text = GetString(FL_AC_KEY);
@@ -56,7 +56,7 @@ namespace Lormebex.Ciaza.Ciaza16 {
 				// Płod (SB)
 				SBPage1 page = (SBPage1)control;
 				// Anatomia
-				page.checkBox14.Checked = GetBool(SZYJA_UWID);
+				page.checkBoxSzyjaNieUwid.Checked = GetBool(SZYJA_UWID);
 				page.ukm_ln.Text = GetDouble(UKM_LN_KEY).ToString(INV);
 				page.ukm_pn.Text = GetDouble(UKM_PN_KEY).ToString(INV);
 				page.txtCzaszka1.Text = GetString(CZASZKA_ROZMIAR_KEY);
@@ -225,7 +225,7 @@ namespace Lormebex.Ciaza.Ciaza16 {
 				SetCheckBoxData(SERCE_HETEROTAKSJACHECKPOLISPLENIA_KEY, page.SerceHeterotaksjaPolispleniaPanel);
 				page.SerceHeterotaksjaAspleniaText.Text = GetString(SERCE_HETEROTAKSJATEXTASPLENIA_KEY);
 				page.SerceHeterotaksjaPolispleniaText.Text = GetString(SERCE_HETEROTAKSJATEXTPOLISPLENIA_KEY);
-				page.SerceHeterotaksjaAspleniaTextIzomeryzmLewo.Text = GetString(SERCE_HETEROTAKSJATEXTPOLISPLENIA_KEYIZO);
+				page.SerceHeterotaksjaPolispleniaTextIzomeryzmLewo.Text = GetString(SERCE_HETEROTAKSJATEXTPOLISPLENIA_KEYIZO);
 				page.SerceHeterotaksjaAspleniaTextIzomeryzmPrawo.Text = GetString(SERCE_HETEROTAKSJATEXTASPLENIA_KEYIZO);
 				SetCheckBoxMy(SERCE_EKTOPIACORDIS_KEY, page.SerceEktopiaCordis);
 				SetCheckBoxMy(SERCE_GUZ_KEY, page.SerceGuzSerca);
@@ -233,16 +233,16 @@ namespace Lormebex.Ciaza.Ciaza16 {
 				SetCheckBoxMy(SERCE_OGNISKOHIPERECHOGENICZNE_KEY, page.SerceOgniskoHiper);
 				SetCheckBoxMy(SERCE_INNE_KEY, page.SerceInne);
 
-				SetRadioData(SERCE_LOK_RADIO, page.panel1);
-				page.textBox1.Text = GetString(SERCE_LOK_TXT);				
-				SetRadioData(SERCE_WIELK_RADIO, page.panel2);
-				page.textBox2.Text = GetString(SERCE_WIELK_TXT);
-				SetRadioData(SERCE_WYSIEK_RADIO, page.panel4);
-				page.textBox4.Text = GetString(SERCE_WYSIEK_TXT);
-				SetRadioData(SERCE_RYTM_RADIO, page.panel5);
-				page.textBox5.Text = GetString(SERCE_RYTM_TXT);
-				SetRadioData(SERCE_KRZYZ_RADIO, page.panel6);
-				page.textBox6.Text = GetString(SERCE_KRZYZ_TXT);
+				SetRadioData(SERCE_LOK_RADIO, page.panelPolozenie);
+				page.textBoxPolozenie.Text = GetString(SERCE_LOK_TXT);				
+				SetRadioData(SERCE_WIELK_RADIO, page.panelWielkosc);
+				page.textBoxWielkosc.Text = GetString(SERCE_WIELK_TXT);
+				SetRadioData(SERCE_WYSIEK_RADIO, page.panelWysiek);
+				page.textBoxWysiek.Text = GetString(SERCE_WYSIEK_TXT);
+				SetRadioData(SERCE_RYTM_RADIO, page.panelRytmSerca);
+				page.textBoxRytmSerca.Text = GetString(SERCE_RYTM_TXT);
+				SetRadioData(SERCE_KRZYZ_RADIO, page.panelSkrzyzowanie);
+				page.textBoxSkrzyzowanie.Text = GetString(SERCE_KRZYZ_TXT);
 			}
 			// Przeplywy
 			if(control is Przeplywy) {
@@ -253,7 +253,7 @@ namespace Lormebex.Ciaza.Ciaza16 {
 				page.PepowinaSD.Text = GetDouble(PEPOWINA_SD_KEY).ToString(CultureInfo.InvariantCulture);
 				page.SrodkowaPI.Text = GetDouble(SRODKOWA_PI_KEY).ToString(CultureInfo.InvariantCulture);
 				page.SrodkowaRI.Text = GetDouble(SRODKOWA_RI_KEY).ToString(CultureInfo.InvariantCulture);
-				page.SrodkowaDS.Text = GetDouble(SRODKOWA_SD_KEY).ToString(CultureInfo.InvariantCulture);
+				page.SrodkowaSD.Text = GetDouble(SRODKOWA_SD_KEY).ToString(CultureInfo.InvariantCulture);
 				page.CPP.Text = GetString(CPP_KEY);
 				page.CPR.Text = GetString(CPR_KEY);
 				SetRadioData(ZYLA_KEY, page.panelZylaPepk);
@@ -280,8 +280,8 @@ namespace Lormebex.Ciaza.Ciaza16 {
                 PageAC2 page = (PageAC2)control;
                 SetCheckBoxDataPanel(GA_OBD_CHECK, page.OBDPanel);
                 SetCheckBoxDataPanel(GA_FIB_CHECK, page.FIBPanel);
-                SetCheckBoxDataPanel(GA_IOD_CHECK, page.IODPANEL);
-                SetCheckBoxDataPanel(GA_FT_CHECK, page.FTPanle);
+                SetCheckBoxDataPanel(GA_IOD_CHECK, page.IODPanel);
+                SetCheckBoxDataPanel(GA_FT_CHECK, page.FTPanel);
                 page.FIB.Text = GetDouble(FIB_KEY).ToString(CultureInfo.InvariantCulture);
                 page.FT.Text = GetDouble(FT_KEY).ToString(CultureInfo.InvariantCulture);
                 page.OBD.Text = GetDouble(OBD_KEY).ToString(CultureInfo.InvariantCulture);

@@ -40,7 +40,7 @@ namespace Lormebex.Ciaza.Ciaza16
 		public CheckBox BPDSCheck = PageHelper.Pole("BPD/s/ (korekta kształtu główki)");
 		public CheckBox FODCheck = PageHelper.Pole("FOD");
 		public CheckBox BrzuchCheck = PageHelper.Pole("Wymiary brzucha");
-		public CheckBox checkBox11 = PageHelper.Pole("HL");
+		public CheckBox checkBoxHL = PageHelper.Pole("HL");
 		public CheckBox checkBoxspodzFL = PageHelper.Pole("Spodziewane FL");
 		public CheckBox checkBoxspodzHL = PageHelper.Pole("Spodziewane HL");
 		public TextBox CI = Wynik(60);
@@ -80,7 +80,7 @@ namespace Lormebex.Ciaza.Ciaza16
 					PageHelper.Wiersz(BrzuchCheck, PageHelper.Etykieta("przednio-tylny:"), PrzednioTylny, PageHelper.Etykieta("mm, boczno-boczny:"), BocznoBoczny, PageHelper.Etykieta("mm")),
 					PageHelper.Pomiar("AC", AC, ACPanel),
 					PageHelper.Pomiar("FL", FL, FLPanel),
-					PageHelper.Wiersz(checkBox11, HL, PageHelper.Etykieta("mm"), HLPanel),
+					PageHelper.Wiersz(checkBoxHL, HL, PageHelper.Etykieta("mm"), HLPanel),
 					PageHelper.Wiersz(checkBoxspodzFL, FLSpodz, PageHelper.Etykieta("mm"), checkBoxspodzHL, HLSpodz, PageHelper.Etykieta("mm")),
 					PageHelper.Pomiar("Móżdżek (TCD)", TCDSzerokosc, TCDPanel),
 					PageHelper.Wiersz(PageHelper.Etykieta("FL/BPD:"), FLBPD, PageHelper.Etykieta("%  FL/HC:"), FLHC, PageHelper.Etykieta("%  FL/AC:"), FLAC, PageHelper.Etykieta("%  HC/AC:"), HCAC, PageHelper.Etykieta("%")),

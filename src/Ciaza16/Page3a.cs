@@ -17,17 +17,17 @@ namespace Lormebex.Ciaza.Ciaza16
 		public CheckBox RytmCheck = PageHelper.Pole("rytm zatokowy");
 		public FlowLayoutPanel panelRytm = PageHelper.RadioPanel("miarowa", "niemiarowa", "inna:");
 		public TextBox Miarowainne = PageHelper.Tekst(250);
-		public FlowLayoutPanel panel1 = PageHelper.RadioPanel("prawidłowe", "nieprawidłowe", "nie uwidoczniono");
-		public TextBox textBox1 = PageHelper.Tekst(250);
-		public FlowLayoutPanel panel2 = PageHelper.RadioPanel("prawidłowa", "nieprawidłowa", "nie uwidoczniono");
-		public TextBox textBox2 = PageHelper.Tekst(250);
+		public FlowLayoutPanel panelPolozenie = PageHelper.RadioPanel("prawidłowe", "nieprawidłowe", "nie uwidoczniono");
+		public TextBox textBoxPolozenie = PageHelper.Tekst(250);
+		public FlowLayoutPanel panelWielkosc = PageHelper.RadioPanel("prawidłowa", "nieprawidłowa", "nie uwidoczniono");
+		public TextBox textBoxWielkosc = PageHelper.Tekst(250);
 		public NumericTextBox Os = PageHelper.Liczba();
 		public FlowLayoutPanel OsPanel = PageHelper.RadioPanel("prawidłowa", "nieprawidłowa");
 		public TextBox NieprawidlowaOs = PageHelper.Tekst(250);
-		public FlowLayoutPanel panel4 = PageHelper.RadioPanel("brak", "występuje", "nie uwidoczniono");
-		public TextBox textBox4 = PageHelper.Tekst(250);
-		public FlowLayoutPanel panel5 = PageHelper.RadioPanel("prawidłowy", "nieprawidłowy");
-		public TextBox textBox5 = PageHelper.Tekst(250);
+		public FlowLayoutPanel panelWysiek = PageHelper.RadioPanel("brak", "występuje", "nie uwidoczniono");
+		public TextBox textBoxWysiek = PageHelper.Tekst(250);
+		public FlowLayoutPanel panelRytmSerca = PageHelper.RadioPanel("prawidłowy", "nieprawidłowy");
+		public TextBox textBoxRytmSerca = PageHelper.Tekst(250);
 		public FlowLayoutPanel panelJamy = PageHelper.RadioPanel("prawidłowy", "nieprawidłowy", "nie uwidoczniono");
 		public TextBox NieprawidloweJamy = PageHelper.Tekst(250);
 		public FlowLayoutPanel TrzyNaczyniaPanel = PageHelper.RadioPanel("prawidłowy", "nieprawidłowy", "nie uwidoczniono");
@@ -40,8 +40,8 @@ namespace Lormebex.Ciaza.Ciaza16
 		public TextBox NieprawidloweLVOT = PageHelper.Tekst(250);
 		public FlowLayoutPanel RVOTPanel = PageHelper.RadioPanel("prawidłowy", "nieprawidłowy");
 		public TextBox NieprawidloweRVOT = PageHelper.Tekst(250);
-		public FlowLayoutPanel panel6 = PageHelper.RadioPanel("uwidocznione", "nieuwidocznione");
-		public TextBox textBox6 = PageHelper.Tekst(250);
+		public FlowLayoutPanel panelSkrzyzowanie = PageHelper.RadioPanel("uwidocznione", "nieuwidocznione");
+		public TextBox textBoxSkrzyzowanie = PageHelper.Tekst(250);
 		public NumericTextBox HA = PageHelper.Liczba();
 		public NumericTextBox CA = PageHelper.Liczba();
 		public TextBox HACA = PageHelper.Tekst(60);
@@ -104,7 +104,7 @@ namespace Lormebex.Ciaza.Ciaza16
 		public TextBox SerceHeterotaksjaAspleniaTextIzomeryzmPrawo = PageHelper.Tekst(300);
 		public FlowLayoutPanel SerceHeterotaksjaAspleniaPanel = PageHelper.CheckPanel("serce:");
 		public TextBox SerceHeterotaksjaAspleniaText = PageHelper.Tekst(300);
-		public TextBox SerceHeterotaksjaAspleniaTextIzomeryzmLewo = PageHelper.Tekst(300);
+		public TextBox SerceHeterotaksjaPolispleniaTextIzomeryzmLewo = PageHelper.Tekst(300);
 		public FlowLayoutPanel SerceHeterotaksjaPolispleniaPanel = Pion("żołądek i wątroba po lewej stronie", "żołądek i wątroba po prawej stronie",
 			"żyła główna górna dodatkowa", "'przerwanie' ciągłości żyły głównej dolnej", "blok przedsionkowo-komorowy",
 			"żyła nieparzysta poszerzona, przebiega grzbietowo od aorty", "aorta położona centralnie", "serce:");
@@ -126,7 +126,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			FlowLayoutPanel splyw = PageHelper.Rzad("Spływ żył głównych do PP:", panelSplywZyl, textBoxSplywZyl);
 			FlowLayoutPanel haca = PageHelper.Rzad("HA [cm²]:", HA, PageHelper.Etykieta("CA [cm²]:"), CA, PageHelper.Etykieta("HA/CA:"), HACA, HAPanel, NieprawidlowyHA);
 			FlowLayoutPanel rvot = PageHelper.Rzad("Odpływ z prawej komory (RVOT):", RVOTPanel, NieprawidloweRVOT);
-			FlowLayoutPanel krzyz = PageHelper.Rzad("Skrzyżowanie naczyń w śródpiersiu:", panel6, textBox6);
+			FlowLayoutPanel krzyz = PageHelper.Rzad("Skrzyżowanie naczyń w śródpiersiu:", panelSkrzyzowanie, textBoxSkrzyzowanie);
 			FlowLayoutPanel lvot = PageHelper.Rzad("Odpływ z lewej komory (LVOT):", LVOTPanel, NieprawidloweLVOT);
 			Control[] oceniane = { lukAorty, lukTetn, splyw, haca, rvot, krzyz, lvot };
 			for (int i = 0; i < oceniane.Length; i++)
@@ -156,7 +156,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						PageHelper.Rzad("opis:", SerceHeterotaksjaAspleniaTextIzomeryzmPrawo),
 						PageHelper.Wiersz(SerceHeterotaksjaAspleniaPanel, SerceHeterotaksjaAspleniaText)),
 					PageHelper.Ramka("Izomeryzm lewostronny (polisplenia)",
-						PageHelper.Rzad("opis:", SerceHeterotaksjaAspleniaTextIzomeryzmLewo),
+						PageHelper.Rzad("opis:", SerceHeterotaksjaPolispleniaTextIzomeryzmLewo),
 						SerceHeterotaksjaPolispleniaPanel,
 						PageHelper.Rzad("blok przedsionkowo-komorowy:", SerceHeterotaksjaPolispleniaBlokPanel),
 						PageHelper.Rzad("serce:", SerceHeterotaksjaPolispleniaText))),
@@ -169,11 +169,11 @@ namespace Lormebex.Ciaza.Ciaza16
 					PageHelper.Rzad("Czynność serca płodu:", CzynnoscSercaGroup, ASP, PageHelper.Etykieta("uderzeń/min"), RytmCheck),
 					PageHelper.Rzad("Rytm:", panelRytm, Miarowainne)),
 				PageHelper.Ramka("Serce",
-					PageHelper.Rzad("Położenie:", panel1, textBox1),
-					PageHelper.Rzad("Wielkość serca:", panel2, textBox2),
+					PageHelper.Rzad("Położenie:", panelPolozenie, textBoxPolozenie),
+					PageHelper.Rzad("Wielkość serca:", panelWielkosc, textBoxWielkosc),
 					PageHelper.Rzad("Oś serca [°]:", Os, OsPanel, NieprawidlowaOs),
-					PageHelper.Rzad("Wysięk w osierdziu:", panel4, textBox4),
-					PageHelper.Rzad("Rytm serca:", panel5, textBox5),
+					PageHelper.Rzad("Wysięk w osierdziu:", panelWysiek, textBoxWysiek),
+					PageHelper.Rzad("Rytm serca:", panelRytmSerca, textBoxRytmSerca),
 					PageHelper.Rzad("Obraz 4 jam serca:", panelJamy, NieprawidloweJamy),
 					PageHelper.Rzad("Obraz trzech naczyń (3VV):", TrzyNaczyniaPanel, NieprawidloweTrzyNaczynia),
 					PageHelper.Rzad("Obraz trzech naczyń i tchawicy (3VT):", TrzyNaczynia3VTPanel, Nieprawidlowe3VT)),

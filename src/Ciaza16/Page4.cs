@@ -12,7 +12,7 @@ namespace Lormebex.Ciaza.Ciaza16
 	{
 		public CheckBox SzyjkaCheck = PageHelper.Pole("Ocena długości szyjki macicy");
 		public CheckBox PrzeplywyCheck = PageHelper.Pole("Przepływy naczyniowe");
-		public FlowLayoutPanel DlugocSzyjkiGroup = PageHelper.RadioPanel("głowica TV", "głowica TA");
+		public FlowLayoutPanel DlugoscSzyjkiGroup = PageHelper.RadioPanel("głowica TV", "głowica TA");
 		public NumericTextBox DlugoscSzyjki = PageHelper.Liczba();
 		public NumericTextBox SzerokoscKanalu = PageHelper.Liczba();
 		public TextBox KomentarzSzyjki = PageHelper.Tekst(400);
@@ -31,7 +31,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			PrzeplywyCheck.TabIndex = 1;
 			PrzeplywyCheck.Location = new Point(8, 160);
 			panelSzyjka = PageHelper.Kolumna(
-				PageHelper.Wiersz(PageHelper.Etykieta("Pomiar:"), DlugocSzyjkiGroup),
+				PageHelper.Wiersz(PageHelper.Etykieta("Pomiar:"), DlugoscSzyjkiGroup),
 				PageHelper.Wiersz(PageHelper.Etykieta("Czynnościowa długość szyjki [mm]:"), DlugoscSzyjki,
 					PageHelper.Etykieta("Szerokość kanału [mm]:"), SzerokoscKanalu),
 				PageHelper.Wiersz(PageHelper.Etykieta("Komentarz:"), KomentarzSzyjki),

@@ -16,9 +16,9 @@ namespace Lormebex.Ciaza.Ciaza16
 		public NumericTextBox TIB = PageHelper.Liczba();
 		public NumericTextBox ULN = PageHelper.Liczba();
 		public FlowLayoutPanel OBDPanel = PageHelper.CheckPanel(FunHelp.METODY_OBD);
-		public FlowLayoutPanel IODPANEL = PageHelper.CheckPanel(FunHelp.METODY_IOD);
+		public FlowLayoutPanel IODPanel = PageHelper.CheckPanel(FunHelp.METODY_IOD);
 		public FlowLayoutPanel FIBPanel = PageHelper.CheckPanel(FunHelp.METODY_FIB);
-		public FlowLayoutPanel FTPanle = PageHelper.CheckPanel(FunHelp.METODY_FT);
+		public FlowLayoutPanel FTPanel = PageHelper.CheckPanel(FunHelp.METODY_FT);
 		public FlowLayoutPanel TCPanel = PageHelper.CheckPanel(FunHelp.METODY_TC);
 		public FlowLayoutPanel TIBPanel = PageHelper.CheckPanel(FunHelp.METODY_TIB);
 		public FlowLayoutPanel ULNPanel = PageHelper.CheckPanel(FunHelp.METODY_ULN);
@@ -29,12 +29,12 @@ namespace Lormebex.Ciaza.Ciaza16
 				PlodSelector,
 				PageHelper.Ramka("Oczodoły",
 					PageHelper.Pomiar("OOD - zewnętrzny wymiar oczodołów", OBD, OBDPanel),
-					PageHelper.Pomiar("IOD - wewnętrzny wymiar oczodołów", IOD, IODPANEL)),
+					PageHelper.Pomiar("IOD - wewnętrzny wymiar oczodołów", IOD, IODPanel)),
 				PageHelper.Ramka("Kości długie i stopa",
 					PageHelper.Pomiar("FIB - kość strzałkowa", FIB, FIBPanel),
 					PageHelper.Pomiar("TIB - kość piszczelowa", TIB, TIBPanel),
 					PageHelper.Pomiar("ULN - kość łokciowa", ULN, ULNPanel),
-					PageHelper.Pomiar("FT - długość stopy", FT, FTPanle),
+					PageHelper.Pomiar("FT - długość stopy", FT, FTPanel),
 					PageHelper.Pomiar("TC", TC, TCPanel)));
 		}
 	}

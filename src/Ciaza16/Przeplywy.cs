@@ -17,7 +17,7 @@ namespace Lormebex.Ciaza.Ciaza16
 		public NumericTextBox PepowinaSD = PageHelper.Liczba();
 		public NumericTextBox SrodkowaPI = PageHelper.Liczba();
 		public NumericTextBox SrodkowaRI = PageHelper.Liczba();
-		public NumericTextBox SrodkowaDS = PageHelper.Liczba();
+		public NumericTextBox SrodkowaSD = PageHelper.Liczba();
 		public TextBox CPR = PageHelper.Tekst(60);
 		public TextBox CPP = PageHelper.Tekst(60);
 		public CheckBox checkBoxZylapep = Naglowek("Żyła pępkowa:");
@@ -52,7 +52,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			FlowLayoutPanel kolumna = PageHelper.Kolumna(
 				PrzeplywySelector,
 				PageHelper.Rzad("Tętnica pępkowa (UA):", PageHelper.Etykieta("PI"), PepowinaPI, PageHelper.Etykieta("RI"), PepowinaRI, PageHelper.Etykieta("S/D"), PepowinaSD),
-				PageHelper.Rzad("Tętnica środkowa mózgu (MCA):", PageHelper.Etykieta("PI"), SrodkowaPI, PageHelper.Etykieta("RI"), SrodkowaRI, PageHelper.Etykieta("S/D"), SrodkowaDS),
+				PageHelper.Rzad("Tętnica środkowa mózgu (MCA):", PageHelper.Etykieta("PI"), SrodkowaPI, PageHelper.Etykieta("RI"), SrodkowaRI, PageHelper.Etykieta("S/D"), SrodkowaSD),
 				PageHelper.Rzad("Współczynniki mózgowo-pępowinowe:", PageHelper.Etykieta("CPR (MCA PI / UA PI)"), CPR, PageHelper.Etykieta("CPP (UA PI / MCA PI)"), CPP),
 				PageHelper.Wiersz(checkBoxZylapep, panelZylaPepk),
 				PageHelper.Rzad("Tętnica maciczna prawa:", PageHelper.Etykieta("PI"), PrawaPI, PageHelper.Etykieta("RI"), PrawaRI, PageHelper.Etykieta("S/D"), PrawaSD, PageHelper.Etykieta("fala tętna:"), panelPrawaWciecie),

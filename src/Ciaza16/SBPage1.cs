@@ -20,7 +20,7 @@ namespace Lormebex.Ciaza.Ciaza16
 		public TextBox txtPiers1, txtPiers2, txtPiers3, txtBrzuch1, txtBrzuch2, txtBrzuch3, txtBrzuch4, txtBrzuch5, txtBrzuch6, txtBrzuch6b, txtBrzuch7;
 		public TextBox txtKosc1, txtKoscLG, txtKoscPG, txtKoscLD, txtKoscPD, KomentarzIloscPlynu;
 		public NumericTextBox ukm_ln, ukm_pn, AFI, MVPValue;
-		public CheckBox checkBox14, checkBoxMozdzek_banan, checkBoxPlecDruk, AFICheck, MVPCheck;
+		public CheckBox checkBoxSzyjaNieUwid, checkBoxMozdzek_banan, checkBoxPlecDruk, AFICheck, MVPCheck;
 
 		public bool CiazaMnoga
 		{
@@ -38,7 +38,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			groupBoxCzaszka = PageHelper.CheckPanel("struktury mózgowe widoczne na zewnątrz", "defekty kostne");
 			panelCzaszka3 = PageHelper.RadioPanel("prawidłowa", "niejednolita");
 			checkBoxMozdzek_banan = PageHelper.Pole("objaw banana");
-			checkBox14 = PageHelper.Pole("nie uwidoczniono");
+			checkBoxSzyjaNieUwid = PageHelper.Pole("nie uwidoczniono");
 			groupBoxPiers = PageHelper.CheckPanel("niejednolita echogenność", "masy patologiczne", "zbiorniki płynowe",
 				"przesunięcie śródpiersia", "nieprawidłowa przepona", "nie uwidoczniono");
 			groupBoxPiers.WrapContents = true;
@@ -81,7 +81,7 @@ namespace Lormebex.Ciaza.Ciaza16
 					Rzad("Ciągłość górnej wargi", "prawidłowa", "nieprawidłowa", out panelTwarz4, out txtTwarz4),
 					Rzad("Podniebienie twarde", "prawidłowe", "nieprawidłowe", out panelTwarz5, out txtTwarz5)),
 				PageHelper.Ramka("Szyja",
-					PageHelper.Wiersz(Opis("Szyja"), checkBox14),
+					PageHelper.Wiersz(Opis("Szyja"), checkBoxSzyjaNieUwid),
 					Rzad("Masy patologiczne", "brak", "obecne", out panelSzyja1, out txtSzyja1),
 					Rzad("Przestrzenie płynowe", "brak", "obecne", out panelSzyja2, out txtSzyja2),
 					Rzad("Uwypuklenia", "brak", "obecne", out panelSzyja3, out txtSzyja3)),

@@ -168,7 +168,7 @@ namespace Ciaza16.Tests
 			Ciaza16DataModule m = Nowe();
 			Page4 p = new Page4();
 			m.SetData(p);
-			Radio(p.DlugocSzyjkiGroup, 2);
+			Radio(p.DlugoscSzyjkiGroup, 2);
 			p.SzyjkaCheck.Checked = false;
 			p.PrzeplywyCheck.Checked = true;
 			p.DlugoscSzyjki.Text = "31";
@@ -179,7 +179,7 @@ namespace Ciaza16.Tests
 			Page4 n = Przez(m, p);
 			Assert.Equal(2, m.GetInt(Ciaza16DataModule.GLOWICATV_KEY));
 			Assert.Equal(2, m.GetInt(Ciaza16DataModule.ENABLED_DATA_KEY));
-			Assert.True(Zaznaczone(n.DlugocSzyjkiGroup, 2));
+			Assert.True(Zaznaczone(n.DlugoscSzyjkiGroup, 2));
 			Assert.False(n.SzyjkaCheck.Checked);
 			Assert.True(n.PrzeplywyCheck.Checked);
 			Assert.Equal("31", n.DlugoscSzyjki.Text);

@@ -20,7 +20,7 @@ namespace Ciaza16.Tests
 			}
 			Page4 page4 = (Page4)okno.Zakladki.TabPages[5].Controls[0];
 			Page5 page5 = (Page5)okno.Zakladki.TabPages[6].Controls[0];
-			Assert.True(Zaznaczone(page4.DlugocSzyjkiGroup, 1));
+			Assert.True(Zaznaczone(page4.DlugoscSzyjkiGroup, 1));
 			Assert.True(Zaznaczone(page5.WagaPanel, 5));
 			Assert.Equal("lek. med. Test Testowy", User.Current.Podpis);
 			Assert.Equal(User.Current.Podpis, okno.Module.GetString(Ciaza16DataModule.BADANIE_KEY));
