@@ -923,8 +923,8 @@ namespace Lormebex.Ciaza.Ciaza16
             render.Write(". ");
 
             render = writeRadioTxt(render, JAMA_KEY, JAMA_KOM, "Obraz 4 jam serca", "prawidłowy", "nieprawidłowy");
-            render = writeRadioTxt(render, TRZY_NACZ_KEY, TRZY_NACZ_NIEP_KY, "Obraz trzech naczyń (3 Vessel View)", "prawidłowy", "nieprawidłowy");
-            render = writeRadioTxt(render, TRZY_NACZ3VT_KEY, TRZY_NACZ3VT_NIEP_KY, "Obraz trzech naczyń  i tchawicy (3 Vessel and Trachea)", "prawidłowy", "nieprawidłowy");
+            render = writeRadioTxt(render, TRZY_NACZ_KEY, TRZY_NACZ_NIEP_KEY, "Obraz trzech naczyń (3 Vessel View)", "prawidłowy", "nieprawidłowy");
+            render = writeRadioTxt(render, TRZY_NACZ3VT_KEY, TRZY_NACZ3VT_NIEP_KEY, "Obraz trzech naczyń  i tchawicy (3 Vessel and Trachea)", "prawidłowy", "nieprawidłowy");
 
             int kkom_wyjsci = GetInt(ENABLED_DATA_KEY2);
             if (kkom_wyjsci == (kkom_wyjsci | 64)) // LVOT

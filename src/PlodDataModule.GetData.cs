@@ -213,9 +213,9 @@ namespace Lormebex.Ciaza.Ciaza16
 				base[RVOT_KEY] = GetRadioData(page3a.RVOTPanel);
 				base[RVOT_NIEP_KEY] = page3a.NieprawidloweRVOT.Text;
 				base[TRZY_NACZ_KEY] = GetRadioData(page3a.TrzyNaczyniaPanel);
-				base[TRZY_NACZ_NIEP_KY] = page3a.NieprawidloweTrzyNaczynia.Text;
+				base[TRZY_NACZ_NIEP_KEY] = page3a.NieprawidloweTrzyNaczynia.Text;
 				base[TRZY_NACZ3VT_KEY] = GetRadioData(page3a.TrzyNaczynia3VTPanel);
-				base[TRZY_NACZ3VT_NIEP_KY] = page3a.Nieprawidlowe3VT.Text;
+				base[TRZY_NACZ3VT_NIEP_KEY] = page3a.Nieprawidlowe3VT.Text;
 				base[OS_WART_KEY] = page3a.Os.DoubleValue;
 				base[OS_KEY] = GetRadioData(page3a.OsPanel);
 				base[OS_NIEP_KEY] = page3a.NieprawidlowaOs.Text;

@@ -202,13 +202,12 @@ namespace Lormebex.Ciaza.Ciaza16
         public static readonly string RVOT_NIEP_KEY = "rvot_niep";
         /// <summary>
         /// In the 3VT keys the "3vt" text comes at the very end, after _niep when present, so the
-        /// _niep variant is "trzy_nacz_niep3vt" and not "trzy_nacz3vt_niep"; the NIEP fields are
-        /// spelled _KY in their names but hold ordinary values.
+        /// _niep variant is "trzy_nacz_niep3vt" and not "trzy_nacz3vt_niep".
         /// </summary>
         public static readonly string TRZY_NACZ_KEY = "trzy_nacz";
-        public static readonly string TRZY_NACZ_NIEP_KY = "trzy_nacz_niep";
+        public static readonly string TRZY_NACZ_NIEP_KEY = "trzy_nacz_niep";
         public static readonly string TRZY_NACZ3VT_KEY = "trzy_nacz3vt";
-        public static readonly string TRZY_NACZ3VT_NIEP_KY = "trzy_nacz_niep3vt";
+        public static readonly string TRZY_NACZ3VT_NIEP_KEY = "trzy_nacz_niep3vt";
         /// <summary>
         /// OS_KEY is "os_serca", OS_WART_KEY is "os_wart_serca" and OS_NIEP_KEY is "os_niep", so
         /// the three do not share one common prefix beyond "os_".
@@ -525,17 +524,16 @@ namespace Lormebex.Ciaza.Ciaza16
         public static readonly string TWARZOCZASZKA_ROZSZCZEPWARGIRADIO_KEY = "twarz11";
         public static readonly string TWARZOCZASZKA_ROZCZEPPODNRADIO_KEY = "twarz12";
 
-        public static readonly string KROGOSLUP_ROZSZCZEP_KEY = "kregoslup1";
-        public static readonly string KROGOSLUP_POTWORNIAK_KEY = "kregoslup2";
-        public static readonly string KROGOSLUP_INNE_KEY = "kregoslup3";
-        public static readonly string KROGOSLUP_BANAN_KEY = "kregoslup4";
-        public static readonly string KROGOSLUP_CYTRYNA_KEY = "kregoslup5";
+        public static readonly string KREGOSLUP_ROZSZCZEP_KEY = "kregoslup1";
+        public static readonly string KREGOSLUP_POTWORNIAK_KEY = "kregoslup2";
+        public static readonly string KREGOSLUP_INNE_KEY = "kregoslup3";
+        public static readonly string KREGOSLUP_BANAN_KEY = "kregoslup4";
+        public static readonly string KREGOSLUP_CYTRYNA_KEY = "kregoslup5";
         /// <summary>
-        /// KROGOSLUP_POTWORNIAKRADIO_KEY takes "kregoslup6" while the base POTWORNIAK key is
-        /// "kregoslup2"; the value stem is spelled kregoslup even though the field names use
-        /// KROGOSLUP.
+        /// KREGOSLUP_POTWORNIAKRADIO_KEY takes "kregoslup6" while the base POTWORNIAK key is
+        /// "kregoslup2".
         /// </summary>
-        public static readonly string KROGOSLUP_POTWORNIAKRADIO_KEY = "kregoslup6";
+        public static readonly string KREGOSLUP_POTWORNIAKRADIO_KEY = "kregoslup6";
 
         public static readonly string PIERS_GRUCZOLAK_KEY = "piers1";
         public static readonly string PIERS_PRZEPUKLINA_KEY = "piers2";

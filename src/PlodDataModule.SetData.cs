@@ -162,9 +162,9 @@ namespace Lormebex.Ciaza.Ciaza16 {
 				SetRadioData(RVOT_KEY, page.RVOTPanel);
 				page.NieprawidloweRVOT.Text = GetString(RVOT_NIEP_KEY);
 				SetRadioData(TRZY_NACZ_KEY, page.TrzyNaczyniaPanel);
-				page.NieprawidloweTrzyNaczynia.Text = GetString(TRZY_NACZ_NIEP_KY);
+				page.NieprawidloweTrzyNaczynia.Text = GetString(TRZY_NACZ_NIEP_KEY);
 				SetRadioData(TRZY_NACZ3VT_KEY, page.TrzyNaczynia3VTPanel);
-				page.Nieprawidlowe3VT.Text = GetString(TRZY_NACZ3VT_NIEP_KY);
+				page.Nieprawidlowe3VT.Text = GetString(TRZY_NACZ3VT_NIEP_KEY);
 				SetNumeric(OS_WART_KEY, page.Os);
 				SetRadioData(OS_KEY, page.OsPanel);
 				page.NieprawidlowaOs.Text = GetString(OS_NIEP_KEY);

@@ -138,9 +138,9 @@ namespace Lormebex.Ciaza.Ciaza16
             this[RVOT_KEY] = 1;
             this[RVOT_NIEP_KEY] = "";
             this[TRZY_NACZ_KEY] = 1;
-            this[TRZY_NACZ_NIEP_KY] = "";
+            this[TRZY_NACZ_NIEP_KEY] = "";
             this[TRZY_NACZ3VT_KEY] = 1;
-            this[TRZY_NACZ3VT_NIEP_KY] = "";
+            this[TRZY_NACZ3VT_NIEP_KEY] = "";
             // Each of these structures pairs a double value with an int radio of 1 and an empty
             // NIEP/NIEPR text. HACA_KEY is text, not a double.
             this[OS_WART_KEY] = 0.0d;
@@ -382,13 +382,13 @@ namespace Lormebex.Ciaza.Ciaza16
             this[TWARZOCZASZKA_ROZSZCZEPWARGIRADIO_KEY] = 1;
 
             //KRĘGOSŁUP
-            this[KROGOSLUP_BANAN_KEY] = "";
+            this[KREGOSLUP_BANAN_KEY] = "";
             // Spine findings start empty. The POTWORNIAK radio starts at 1.
-            this[KROGOSLUP_CYTRYNA_KEY] = "";
-            this[KROGOSLUP_INNE_KEY] = "";
-            this[KROGOSLUP_POTWORNIAK_KEY] = "";
-            this[KROGOSLUP_ROZSZCZEP_KEY] = "";
-            this[KROGOSLUP_POTWORNIAKRADIO_KEY] = 1;
+            this[KREGOSLUP_CYTRYNA_KEY] = "";
+            this[KREGOSLUP_INNE_KEY] = "";
+            this[KREGOSLUP_POTWORNIAK_KEY] = "";
+            this[KREGOSLUP_ROZSZCZEP_KEY] = "";
+            this[KREGOSLUP_POTWORNIAKRADIO_KEY] = 1;
 
             //PIERSI
             this[PIERS_GRUCZOLAK_KEY] = "";
