@@ -686,7 +686,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			if (GetBool(PI_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PIWykres(0.5, 0.25);
-				((DataList)this[PLODY_KEY]).SetWykres(ww, wiek_cial, PlodDataModule.PEPOWINA_PI_KEY, "Płód");
+				plody2.SetWykres(ww, wiek_cial, PlodDataModule.PEPOWINA_PI_KEY, "Płód");
 
 				DaneOsoboweDataModule dane = (DaneOsoboweDataModule)this[DANE_OSOBOWE_KEY];
 				int numCiazy = (int)this[NUMER_CIAZY];
@@ -698,28 +698,28 @@ namespace Lormebex.Ciaza.Ciaza16
 			if (GetBool(PI_PRAWY_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PIRWykres(0.5, 0.25);
-				((DataList)this[PLODY_KEY]).SetWykres(ww, wiek_cial, PlodDataModule.PRAWA_PI_KEY, "Płód");
+				plody2.SetWykres(ww, wiek_cial, PlodDataModule.PRAWA_PI_KEY, "Płód");
 				ww.Druk();
 				pointy.Add(ww);
 			}
 			if (GetBool(PI_LEWY_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PILWykres(0.5, 0.25);
-				((DataList)this[PLODY_KEY]).SetWykres(ww, wiek_cial, PlodDataModule.LEWA_PI_KEY, "Płód");
+				plody2.SetWykres(ww, wiek_cial, PlodDataModule.LEWA_PI_KEY, "Płód");
 				ww.Druk();
 				pointy.Add(ww);
 			}
 			if (GetBool(PI_SROD_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PISRWykres(0.5, 0.25);
-				((DataList)this[PLODY_KEY]).SetWykres(ww, wiek_cial, PlodDataModule.SRODKOWA_PI_KEY, "Płód");
+				plody2.SetWykres(ww, wiek_cial, PlodDataModule.SRODKOWA_PI_KEY, "Płód");
 				ww.Druk();
 				pointy.Add(ww);
 			}
 			if (GetBool(RISK_WYKRES_KEY))
 			{
 				Wykresy.RiskWykres ww = new Wykresy.RiskWykres(0.5, 0.25);
-				string wiek_ciazowy = this.GetString(CiazaDataModule.WIEK_CIAZOWY_KEY).ToString();
+				string wiek_ciazowy = this.GetString(CiazaDataModule.WIEK_CIAZOWY_KEY);
 				if (wiek_ciazowy.Equals("") == false)
 				{
 					if (Int32.Parse(wiek_ciazowy.Substring(0, wiek_ciazowy.IndexOf(" + "))) < 22)
@@ -793,14 +793,14 @@ namespace Lormebex.Ciaza.Ciaza16
 			string[] selectedColumns = new string[] { this.Name + ".id"
 													  , this.Name + "." + NUMER_CIAZY
 													  , this.Name + "." + OM_KEY 
-													  , badanie.Name + "." + Lormebex.Common.BadanieDataModule.DATA_BADANIA_KEY};
+													  , badanie.Name + "." + BadanieDataModule.DATA_BADANIA_KEY};
 			;
 			string tables = this.Name + "," + badanie.Name;
 			string[] joinColumns = new string[] { this.Name + "." + AbstractDataModule.ReferenceColumnName(MainDataModule.DANE_OSOBOWE_KEY)
 												, this.Name + "." + AbstractDataModule.ReferenceColumnName(MainDataModule.BADANIE_TAB_KEY)};
 			string[] values = new string[] { pacjentID.ToString()
 											 , badanie.Name + ".id" };
-			string order = badanie.Name + "." + Lormebex.Common.BadanieDataModule.DATA_BADANIA_KEY;
+			string order = badanie.Name + "." + BadanieDataModule.DATA_BADANIA_KEY;
 			ArrayList rows = manager.LoadRows(tables, selectedColumns, joinColumns, values, order);
 
 			ArrayList fullBPDPoints = new ArrayList();

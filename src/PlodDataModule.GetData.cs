@@ -203,10 +203,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				base[ASP_WARTOSC_KEY] = page3a.ASP.IntValue;
 				base[NIEMIAROWA_KEY] = page3a.Miarowainne.Text;
 				base[NIEMIAROWA_CHECK] = GetRadioData(page3a.panelRytm);
-				// The explicit cast throws InvalidCastException if RytmCheck is not a CheckBox at
-				// run time, which would stop GetData partway through this branch. Keys already
-				// written above would keep their new values.
-				base[RYTM_KEY] = ((CheckBox)page3a.RytmCheck).Checked;
+				base[RYTM_KEY] = page3a.RytmCheck.Checked;
 				base[SERCE_WYBOR_KEY] = page3a.checkBoxNieocenionoGC.Checked;
 				base[LVOT_KEY] = GetRadioData(page3a.LVOTPanel);
 				base[LVOT_NIEP_KEY] = page3a.NieprawidloweLVOT.Text;

@@ -60,17 +60,17 @@ namespace Lormebex.Ciaza.Ciaza16 {
 				page.ukm_ln.Text = GetDouble(UKM_LN_KEY).ToString(INV);
 				page.ukm_pn.Text = GetDouble(UKM_PN_KEY).ToString(INV);
 				page.txtCzaszka1.Text = GetString(CZASZKA_ROZMIAR_KEY);
-				SetRadioData(ANAT_CZASZKA_RADIO1, (Control)page.panelCzaszka1);
-				SetRadioData(ANAT_CZASZKA_RADIO2, (Control)page.panelCzaszka2);
-				SetRadioData(ANAT_CZASZKA_RADIO3, (Control)page.panelCzaszka3);				
-				SetCheckBoxData(ANAT_CZASZKA_CHECK, (Control)page.groupBoxCzaszka);
+				SetRadioData(ANAT_CZASZKA_RADIO1, page.panelCzaszka1);
+				SetRadioData(ANAT_CZASZKA_RADIO2, page.panelCzaszka2);
+				SetRadioData(ANAT_CZASZKA_RADIO3, page.panelCzaszka3);				
+				SetCheckBoxData(ANAT_CZASZKA_CHECK, page.groupBoxCzaszka);
 
-				SetRadioData(ANAT_NERW_RADIO1, (Control)page.panelNerw1);
-				SetRadioData(ANAT_NERW_RADIO2, (Control)page.panelNerw2);
-				SetRadioData(ANAT_NERW_RADIO3, (Control)page.panelNerw3);
-				SetRadioData(ANAT_NERW_RADIO4, (Control)page.panelNerw4);
-				SetRadioData(ANAT_NERW_RADIO5, (Control)page.panelNerw5);				
-				SetRadioData(ANAT_NERW_RADIO6, (Control)page.panelNerw6);
+				SetRadioData(ANAT_NERW_RADIO1, page.panelNerw1);
+				SetRadioData(ANAT_NERW_RADIO2, page.panelNerw2);
+				SetRadioData(ANAT_NERW_RADIO3, page.panelNerw3);
+				SetRadioData(ANAT_NERW_RADIO4, page.panelNerw4);
+				SetRadioData(ANAT_NERW_RADIO5, page.panelNerw5);				
+				SetRadioData(ANAT_NERW_RADIO6, page.panelNerw6);
 
 				page.txtNerw1.Text = GetString(ANAT_NERW_TXT1);				
 				page.txtNerw2.Text = GetString(ANAT_NERW_TXT2);
@@ -81,11 +81,11 @@ namespace Lormebex.Ciaza.Ciaza16 {
 
 				page.checkBoxMozdzek_banan.Checked = GetBool (ANAT_NERW_BANAN);
 
-				SetRadioData(ANAT_TWARZ_RADIO1, (Control)page.panelTwarz1);
-				SetRadioData(ANAT_TWARZ_RADIO2, (Control)page.panelTwarz2);				
-				SetRadioData(ANAT_TWARZ_RADIO4, (Control)page.panelTwarz4);
-				SetRadioData(ANAT_TWARZ_RADIO5, (Control)page.panelTwarz5);				
-				SetRadioData(ANAT_TWARZ_RADIO6, (Control)page.panelTwarz6);				
+				SetRadioData(ANAT_TWARZ_RADIO1, page.panelTwarz1);
+				SetRadioData(ANAT_TWARZ_RADIO2, page.panelTwarz2);				
+				SetRadioData(ANAT_TWARZ_RADIO4, page.panelTwarz4);
+				SetRadioData(ANAT_TWARZ_RADIO5, page.panelTwarz5);				
+				SetRadioData(ANAT_TWARZ_RADIO6, page.panelTwarz6);				
 
 				page.txtTwarz1.Text = GetString(ANAT_TWARZ_TXT1);				
 				page.txtTwarz2.Text = GetString(ANAT_TWARZ_TXT2);				
@@ -93,24 +93,24 @@ namespace Lormebex.Ciaza.Ciaza16 {
 				page.txtTwarz5.Text = GetString(ANAT_TWARZ_TXT5);				
 				page.txtTwarz6.Text = GetString(ANAT_TWARZ_TXT6);				
 				
-				SetCheckBoxData(ANAT_PIERS_CHECK, (Control)page.groupBoxPiers);				
-				SetRadioData(ANAT_PIERS_RADIO1, (Control)page.panelPiers1);
-				SetRadioData(ANAT_PIERS_RADIO2, (Control)page.panelPiers2);				
+				SetCheckBoxData(ANAT_PIERS_CHECK, page.groupBoxPiers);				
+				SetRadioData(ANAT_PIERS_RADIO1, page.panelPiers1);
+				SetRadioData(ANAT_PIERS_RADIO2, page.panelPiers2);				
 
 				page.txtPiers1.Text = GetString(ANAT_PIERS_TXT1);				
 				page.txtPiers2.Text = GetString(ANAT_PIERS_TXT2);				
 				page.txtPiers3.Text = GetString(ANAT_PIERS_TXT3);				
 
-				SetRadioData(ANAT_BRZUCH_RADIO1, (Control)page.panelBrzuch1);
-				SetRadioData(ANAT_BRZUCH_RADIO2, (Control)page.panelBrzuch2);
-				SetRadioData(ANAT_BRZUCH_RADIO3, (Control)page.panelBrzuch3);
-				SetRadioData(ANAT_BRZUCH_RADIO4, (Control)page.panelBrzuch4);
-				SetRadioData(ANAT_BRZUCH_RADIO5, (Control)page.panelBrzuch5);
-				SetRadioData(ANAT_BRZUCH_RADIO6, (Control)page.panelBrzuch6);
-				SetRadioData(ANAT_BRZUCH_RADIO6b, (Control)page.panelBrzuch6b);
-				SetRadioData(ANAT_BRZUCH_RADIO7, (Control)page.panelBrzuch7);						
+				SetRadioData(ANAT_BRZUCH_RADIO1, page.panelBrzuch1);
+				SetRadioData(ANAT_BRZUCH_RADIO2, page.panelBrzuch2);
+				SetRadioData(ANAT_BRZUCH_RADIO3, page.panelBrzuch3);
+				SetRadioData(ANAT_BRZUCH_RADIO4, page.panelBrzuch4);
+				SetRadioData(ANAT_BRZUCH_RADIO5, page.panelBrzuch5);
+				SetRadioData(ANAT_BRZUCH_RADIO6, page.panelBrzuch6);
+				SetRadioData(ANAT_BRZUCH_RADIO6b, page.panelBrzuch6b);
+				SetRadioData(ANAT_BRZUCH_RADIO7, page.panelBrzuch7);						
 				
-				SetCheckBoxData(ANAT_BRZUCH_CHECK, (Control)page.groupBoxBrzuch);
+				SetCheckBoxData(ANAT_BRZUCH_CHECK, page.groupBoxBrzuch);
 
 				page.txtBrzuch1.Text = GetString(ANAT_BRZUCH_TXT1);				
 				page.txtBrzuch2.Text = GetString(ANAT_BRZUCH_TXT2);				
@@ -121,11 +121,11 @@ namespace Lormebex.Ciaza.Ciaza16 {
 				page.txtBrzuch6b.Text = GetString(ANAT_BRZUCH_TXT6b);				
 				page.txtBrzuch7.Text = GetString(ANAT_BRZUCH_TXT7);				
 
-				SetRadioData(ANAT_KOSCI_RADIO1, (Control)page.panelKosc1);				
-				SetRadioData(ANAT_KOSCI_RADIOLD, (Control)page.panelKoscLD);				
-				SetRadioData(ANAT_KOSCI_RADIOLG, (Control)page.panelKoscLG);				
-				SetRadioData(ANAT_KOSCI_RADIOPD, (Control)page.panelKoscPD);				
-				SetRadioData(ANAT_KOSCI_RADIOPG, (Control)page.panelKoscPG);				
+				SetRadioData(ANAT_KOSCI_RADIO1, page.panelKosc1);				
+				SetRadioData(ANAT_KOSCI_RADIOLD, page.panelKoscLD);				
+				SetRadioData(ANAT_KOSCI_RADIOLG, page.panelKoscLG);				
+				SetRadioData(ANAT_KOSCI_RADIOPD, page.panelKoscPD);				
+				SetRadioData(ANAT_KOSCI_RADIOPG, page.panelKoscPG);				
 
 				page.txtKosc1.Text = GetString(ANAT_KOSCI_TXT1);				
 				page.txtKoscLG.Text = GetString(ANAT_KOSCI_TXTLG);
@@ -133,18 +133,18 @@ namespace Lormebex.Ciaza.Ciaza16 {
 				page.txtKoscPD.Text = GetString(ANAT_KOSCI_TXTPD);
 				page.txtKoscPG.Text = GetString(ANAT_KOSCI_TXTPG);
 
-				SetRadioData(ANAT_SZYJA_RADIO1, (Control)page.panelSzyja1);
-				SetRadioData(ANAT_SZYJA_RADIO2, (Control)page.panelSzyja2);				
-				SetRadioData(ANAT_SZYJA_RADIO3, (Control)page.panelSzyja3);				
+				SetRadioData(ANAT_SZYJA_RADIO1, page.panelSzyja1);
+				SetRadioData(ANAT_SZYJA_RADIO2, page.panelSzyja2);				
+				SetRadioData(ANAT_SZYJA_RADIO3, page.panelSzyja3);				
 
 				page.txtSzyja1.Text = GetString(ANAT_SZYJA_TXT1);				
 				page.txtSzyja2.Text = GetString(ANAT_SZYJA_TXT2);				
 				page.txtSzyja3.Text = GetString(ANAT_SZYJA_TXT3);				
 		
-				SetCheckBoxDataPanel(ANAT_DLONL, (Control)page.panelKoscDlonL);
-				SetCheckBoxDataPanel(ANAT_DLONP, (Control)page.panelKoscDlonP);
+				SetCheckBoxDataPanel(ANAT_DLONL, page.panelKoscDlonL);
+				SetCheckBoxDataPanel(ANAT_DLONP, page.panelKoscDlonP);
 
-				SetRadioData(PLEC_KEY, (Control) page.panelPlec);
+				SetRadioData(PLEC_KEY, page.panelPlec);
 				page.checkBoxPlecDruk.Checked = GetBool(PLECDRUK_KEY);
 			}
 			if(control is Page3a) {
