@@ -103,7 +103,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			this[MVP_KEY] = 0.0;
 			this[MVP_OB_KEY] = false;
 			this[UKM_KEY] = "";
-			this[PI_PRAWY_WYKRES_KEY] = false; ;
+			this[PI_PRAWY_WYKRES_KEY] = false;
 			this[RISK_WYKRES_KEY] = false;
 			this[PI_SROD_WYKRES_KEY] = false;
 			this[PI_LEWY_WYKRES_KEY] = false;
@@ -794,7 +794,6 @@ namespace Lormebex.Ciaza.Ciaza16
 													  , this.Name + "." + NUMER_CIAZY
 													  , this.Name + "." + OM_KEY 
 													  , badanie.Name + "." + BadanieDataModule.DATA_BADANIA_KEY};
-			;
 			string tables = this.Name + "," + badanie.Name;
 			string[] joinColumns = new string[] { this.Name + "." + AbstractDataModule.ReferenceColumnName(MainDataModule.DANE_OSOBOWE_KEY)
 												, this.Name + "." + AbstractDataModule.ReferenceColumnName(MainDataModule.BADANIE_TAB_KEY)};
@@ -1093,9 +1092,6 @@ namespace Lormebex.Ciaza.Ciaza16
 			this.extraPointsPIP = fullPIPPoints;
 			this.extraPointsPIS = fullPISPoints;
 			this.extraPointsFL = fullFLPoints;
-			this.extraPointsPIP = fullPIPPoints;
-			this.extraPointsPIL = fullPILPoints;
-			this.extraPointsPIS = fullPISPoints;
 			this.extraPointsShepard = fullShepardPoints;
 			this.extraPointsCampbell = fullCampbellPoints;
 			this.extraPointsHadlock1 = fullHadlock1Points;

@@ -144,8 +144,7 @@ namespace Lormebex.Ciaza.Ciaza16
                         int power = (int)Math.Pow(2.0, i);
                         if ((wi | power) == wi)
                         {
-                            mes = bpd_list[i].ToString();
-                            string[] mss = FunHelp.splitBiometry(mes);
+                            string[] mss = FunHelp.splitBiometry(bpd_list[i].ToString());
                             els = els + FunHelp.appendWeeks(mss[3]) + ", ";
                         }
                     }
@@ -186,9 +185,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = arr_hc.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((mes = els = arr_hc[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] mss = FunHelp.splitBiometry(mes);
+                            string[] mss = FunHelp.splitBiometry(arr_hc[i].ToString());
                             hc_out = hc_out + FunHelp.appendWeeks(mss[3]) + ", ";
                         }
                     }
@@ -225,9 +224,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = arr_ac.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((mes = els = arr_ac[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] mss = FunHelp.splitBiometry(mes);
+                            string[] mss = FunHelp.splitBiometry(arr_ac[i].ToString());
                             out_str = out_str + FunHelp.appendWeeks(mss[3]) + ", ";
                         }
                     }
@@ -255,9 +254,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = arr_fl.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((mes = els = arr_fl[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] mss = FunHelp.splitBiometry(mes);
+                            string[] mss = FunHelp.splitBiometry(arr_fl[i].ToString());
                             out_str = out_str + FunHelp.appendWeeks(mss[3]) + ", ";
                         }
                     }
@@ -285,9 +284,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = arr_hl.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((mes = arr_hl[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] mss = FunHelp.splitBiometry(mes);
+                            string[] mss = FunHelp.splitBiometry(arr_hl[i].ToString());
                             els = els + FunHelp.appendWeeks(mss[3]) + ", ";
                         }
                     }
@@ -343,9 +342,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = arr_tcd.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((els = arr_tcd[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] tcds = FunHelp.splitBiometry(els);
+                            string[] tcds = FunHelp.splitBiometry(arr_tcd[i].ToString());
                             mes = mes + FunHelp.appendWeeks(tcds[3]) + ", ";
                         }
                     }
@@ -372,9 +371,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = eds.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((els = eds[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] oods = FunHelp.splitBiometry(els);
+                            string[] oods = FunHelp.splitBiometry(eds[i].ToString());
                             obd_out = obd_out + FunHelp.appendWeeks(oods[3]) + ", ";
                         }
                     }
@@ -400,9 +399,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = eds.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((els = eds[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] iods = FunHelp.splitBiometry(els);
+                            string[] iods = FunHelp.splitBiometry(eds[i].ToString());
                             iod_out = iod_out + FunHelp.appendWeeks(iods[3]) + ", ";
                         }
                     }
@@ -428,9 +427,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = eds.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((els = eds[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] fibs = FunHelp.splitBiometry(els);
+                            string[] fibs = FunHelp.splitBiometry(eds[i].ToString());
                             fib_out = fib_out + FunHelp.appendWeeks(fibs[3]) + ", ";
                         }
                     }
@@ -456,9 +455,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = eds.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((els = eds[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] fts = FunHelp.splitBiometry(els);
+                            string[] fts = FunHelp.splitBiometry(eds[i].ToString());
                             ft_out = ft_out + FunHelp.appendWeeks(fts[3]) + ", ";
                         }
                     }
@@ -484,9 +483,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = eds.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((els = eds[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] tcs = FunHelp.splitBiometry(els);
+                            string[] tcs = FunHelp.splitBiometry(eds[i].ToString());
                             tc_out = tc_out + FunHelp.appendWeeks(tcs[3]) + ", ";
                         }
                     }
@@ -512,9 +511,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = eds.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((els = eds[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] tibs = FunHelp.splitBiometry(els);
+                            string[] tibs = FunHelp.splitBiometry(eds[i].ToString());
                             tib_out = tib_out + FunHelp.appendWeeks(tibs[3]) + ", ";
                         }
                     }
@@ -540,9 +539,9 @@ namespace Lormebex.Ciaza.Ciaza16
                     for (int i = eds.Count - 1; i >= 0; i--)
                     {
                         int power = (int)Math.Pow(2, i);
-                        if ((els = eds[i].ToString()) != null && (wi | power) == wi)
+                        if ((wi | power) == wi)
                         {
-                            string[] ulns = FunHelp.splitBiometry(els);
+                            string[] ulns = FunHelp.splitBiometry(eds[i].ToString());
                             uln_out = uln_out + FunHelp.appendWeeks(ulns[3]) + ", ";
                         }
                     }

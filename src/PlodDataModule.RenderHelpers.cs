@@ -50,58 +50,50 @@ namespace Lormebex.Ciaza.Ciaza16
             comma = false;
             if (isDraw.Equals("")) return render;
             render.Font(Render.DefaultFont);
-            string s = " (stwierdzono markery: ";
-            render.Write(s);
+            render.Write(" (stwierdzono markery: ");
             markeryKoscNosowa(render);
 
             if (GetInt(MARKER_FK) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "fałd karku";
-                render.Write(s);
+                render.Write("fałd karku");
             }
             if (GetInt(MARKER_KKR) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "krótka kość ramienna";
-                render.Write(s);
+                render.Write("krótka kość ramienna");
             }
             if (GetInt(MARKER_KKU) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "krótka kość udowa";
-                render.Write(s);
+                render.Write("krótka kość udowa");
             }
             if (GetInt(MARKER_NW) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "pielektazje";
-                render.Write(s);
+                render.Write("pielektazje");
             }
             if (GetInt(MARKER_OH) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "ognisko hiperechogeniczne w sercu";
-                render.Write(s);
+                render.Write("ognisko hiperechogeniczne w sercu");
             }
             if (GetInt(MARKER_HJ) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "hiperechogeniczne jelita";
-                render.Write(s);
+                render.Write("hiperechogeniczne jelita");
             }
             if (GetInt(MARKER_MD) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "major defects";
-                render.Write(s);
+                render.Write("major defects");
             }
 
             if (!comma)
@@ -118,65 +110,56 @@ namespace Lormebex.Ciaza.Ciaza16
             comma = false;
             if (isDraw.Equals("")) return render;
             render.Font(Render.DefaultFont);
-            string s = " (stwierdzono markery: ";
-            render.Write(s);
+            render.Write(" (stwierdzono markery: ");
             markeryKoscNosowa(render);
 
             if (GetInt(MARKER_CUN_DV) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "nieprawidłowość centralnego układu nerwowego";
-                render.Write(s);
+                render.Write("nieprawidłowość centralnego układu nerwowego");
             }
             if (GetInt(MARKER_FK6_DV) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "fałd karku powyżej 6 mm";
-                render.Write(s);
+                render.Write("fałd karku powyżej 6 mm");
             }
             if (GetInt(MARKER_VSD_DV) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "VSD";
-                render.Write(s);
+                render.Write("VSD");
             }
             if (GetInt(MARKER_DPL_DV) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "dysproporcja prawego i lewego serca";
-                render.Write(s);
+                render.Write("dysproporcja prawego i lewego serca");
             }
             if (GetInt(MARKER_Pie_DV) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "pielektazje";
-                render.Write(s);
+                render.Write("pielektazje");
             }
             if (GetInt(MARKER_WwO_DV) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "wysięk w osierdziu";
-                render.Write(s);
+                render.Write("wysięk w osierdziu");
             }
             if (GetInt(MARKER_HJ_DV) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "hiperechogeniczne jelita";
-                render.Write(s);
+                render.Write("hiperechogeniczne jelita");
             }
             if (GetInt(MARKER_NZT_DV) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "niedomykalność zastawki trójdzielnej";
-                render.Write(s);
+                render.Write("niedomykalność zastawki trójdzielnej");
             }
             if (!comma)
             {
@@ -193,75 +176,65 @@ namespace Lormebex.Ciaza.Ciaza16
             comma = false;
             if (isDraw.Equals("")) return render;
             render.Font(Render.DefaultFont);
-            string s = " (stwierdzono markery: ";
-            render.Write(s);
+            render.Write(" (stwierdzono markery: ");
             markeryKoscNosowa(render);
             if (GetInt(MARKER_KKU_B) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "krótka kość udowa";
-                render.Write(s);
+                render.Write("krótka kość udowa");
             }
             if (GetInt(MARKER_FK6_B) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "fałd karku powyżej 6 mm";
-                render.Write(s);
+                render.Write("fałd karku powyżej 6 mm");
             }
             if (GetInt(MARKER_KKR_B) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "krótka kość ramienna";
-                render.Write(s);
+                render.Write("krótka kość ramienna");
             }
             if (GetInt(MARKER_FK5_B) == 1 && GetInt(MARKER_FK6_B) != 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "fałd karku powyżej 5 mm";
-                render.Write(s);
+                render.Write("fałd karku powyżej 5 mm");
             }
 
             if (GetInt(MARKER_Pie_B) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "pielektazje";
-                render.Write(s);
+                render.Write("pielektazje");
             }
 
             if (GetInt(MARKER_OH_B) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "ognisko hiperechogeniczne w sercu";
-                render.Write(s);
+                render.Write("ognisko hiperechogeniczne w sercu");
             }
 
             if (GetInt(MARKER_HJ_B) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "hiperechogeniczne jelita";
-                render.Write(s);
+                render.Write("hiperechogeniczne jelita");
             }
 
             if (GetInt(MARKER_MD_B) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "major defect";
-                render.Write(s);
+                render.Write("major defect");
             }
             if (GetInt(MARKER_Inny_B) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "inny marker";
-                render.Write(s);
+                render.Write("inny marker");
             }
             if (!comma)
             {
@@ -276,52 +249,45 @@ namespace Lormebex.Ciaza.Ciaza16
             comma = false;
             if (isDraw.Equals("")) return render;
             render.Font(Render.DefaultFont);
-            string s = " (stwierdzono markery: ";
-            render.Write(s);
+            render.Write(" (stwierdzono markery: ");
             markeryKoscNosowa(render);
             if (GetInt(MARKER_KKU_N) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "krótka kość udowa";
-                render.Write(s);
+                render.Write("krótka kość udowa");
             }
             if (GetInt(MARKER_FK5_N) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "fałd karku powyżej 5 mm";
-                render.Write(s);
+                render.Write("fałd karku powyżej 5 mm");
             }
             if (GetInt(MARKER_KKR_N) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "krótka kość ramienna";
-                render.Write(s);
+                render.Write("krótka kość ramienna");
             }
             if (GetInt(MARKER_Pie_N) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "pielektazje";
-                render.Write(s);
+                render.Write("pielektazje");
             }
 
             if (GetInt(MARKER_OH_N) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "ognisko hiperechogeniczne w sercu";
-                render.Write(s);
+                render.Write("ognisko hiperechogeniczne w sercu");
             }
 
             if (GetInt(MARKER_HJ_N) == 1)
             {
                 if (comma) render.Write(", ");
                 comma = true;
-                s = "hiperechogeniczne jelita";
-                render.Write(s);
+                render.Write("hiperechogeniczne jelita");
             }
             if (!comma)
             {
