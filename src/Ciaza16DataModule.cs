@@ -573,7 +573,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				render.NewLine();
 			}
 
-			ArrayList pointy = new ArrayList();
+			ArrayList wykresy = new ArrayList();
 			DataList plody2 = (DataList)this.data[PLODY_KEY];
 
 			Point wiek =FunHelp.getWeekDayFromTextPlus(GetString(CiazaDataModule.WIEK_CIAZOWY_KEY));
@@ -591,7 +591,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				AdditionalDataToWykres(ww, dane.ID, numCiazy, PlodDataModule.BPD_KEY, -1);
 
 				ww.Druk();
-				pointy.Add(ww);
+				wykresy.Add(ww);
 			}
 			if (GetBool(AC_WYKRES_KEY))
 			{
@@ -603,7 +603,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				AdditionalDataToWykres(ww, dane.ID, numCiazy, PlodDataModule.AC_KEY, -1);
 
 				ww.Druk();
-				pointy.Add(ww);
+				wykresy.Add(ww);
 			}
 			if (GetBool(HC_WYKRES_KEY))
 			{
@@ -615,7 +615,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				AdditionalDataToWykres(ww, dane.ID, numCiazy, PlodDataModule.HC_KEY, -1);
 
 				ww.Druk();
-				pointy.Add(ww);
+				wykresy.Add(ww);
 			}
 			if (GetBool(FL_WYKRES_KEY))
 			{
@@ -627,7 +627,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				AdditionalDataToWykres(ww, dane.ID, numCiazy, PlodDataModule.FL_KEY, -1);
 
 				ww.Druk();
-				pointy.Add(ww);
+				wykresy.Add(ww);
 			}
 			if (GetBool(WAGA_WYKRES_KEY))
 			{
@@ -681,7 +681,7 @@ namespace Lormebex.Ciaza.Ciaza16
 				AdditionalDataToWykres(ww, dane.ID, numCiazy, "",wykres_waga1);
 
 				ww.Druk();
-				pointy.Add(ww);
+				wykresy.Add(ww);
 			}
 			if (GetBool(PI_WYKRES_KEY))
 			{
@@ -693,28 +693,28 @@ namespace Lormebex.Ciaza.Ciaza16
 				AdditionalDataToWykres(ww, dane.ID, numCiazy, PlodDataModule.PEPOWINA_PI_KEY, -1);
 
 				ww.Druk();
-				pointy.Add(ww);
+				wykresy.Add(ww);
 			}
 			if (GetBool(PI_PRAWY_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PIRWykres(0.5, 0.25);
 				plody2.SetWykres(ww, wiek_cial, PlodDataModule.PRAWA_PI_KEY, "Płód");
 				ww.Druk();
-				pointy.Add(ww);
+				wykresy.Add(ww);
 			}
 			if (GetBool(PI_LEWY_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PILWykres(0.5, 0.25);
 				plody2.SetWykres(ww, wiek_cial, PlodDataModule.LEWA_PI_KEY, "Płód");
 				ww.Druk();
-				pointy.Add(ww);
+				wykresy.Add(ww);
 			}
 			if (GetBool(PI_SROD_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PISRWykres(0.5, 0.25);
 				plody2.SetWykres(ww, wiek_cial, PlodDataModule.SRODKOWA_PI_KEY, "Płód");
 				ww.Druk();
-				pointy.Add(ww);
+				wykresy.Add(ww);
 			}
 			if (GetBool(RISK_WYKRES_KEY))
 			{
@@ -737,17 +737,17 @@ namespace Lormebex.Ciaza.Ciaza16
 					ww.InsertPoint(new PointF((float)a, (float)ryzyko), "Ryzyko", 0);
 
 					ww.Druk();
-					pointy.Add(ww);
+					wykresy.Add(ww);
 				}
 			}
 
-			for (int i = 0; i < pointy.Count; i += 2)
+			for (int i = 0; i < wykresy.Count; i += 2)
 			{
-				Wykresy.Wykres wykres1 = (Wykresy.Wykres)pointy[i];
+				Wykresy.Wykres wykres1 = (Wykresy.Wykres)wykresy[i];
 				Wykresy.Wykres wykres2 = null;
-				if (i + 1 < pointy.Count)
+				if (i + 1 < wykresy.Count)
 				{
-					wykres2 = (Wykresy.Wykres)pointy[i + 1];
+					wykres2 = (Wykresy.Wykres)wykresy[i + 1];
 				}
 
 				Wykresy.DwaWykresy dw = new Wykresy.DwaWykresy(wykres1, wykres2);
@@ -855,19 +855,19 @@ namespace Lormebex.Ciaza.Ciaza16
 
 				if (badanieId != id)
 				{
-					ArrayList list = new ArrayList();
-					ArrayList list1 = new ArrayList();
-					ArrayList list2 = new ArrayList();
-					ArrayList list3 = new ArrayList();
-					ArrayList list4 = new ArrayList();
-					ArrayList list5 = new ArrayList();
-					ArrayList list6 = new ArrayList();
-					ArrayList list7 = new ArrayList();
-					ArrayList list8 = new ArrayList();
-					ArrayList list9 = new ArrayList();
-					ArrayList list10 = new ArrayList();
-					ArrayList list11 = new ArrayList();
-					ArrayList list12 = new ArrayList();
+					ArrayList bpdPoints = new ArrayList();
+					ArrayList hcPoints = new ArrayList();
+					ArrayList acPoints = new ArrayList();
+					ArrayList piPoints = new ArrayList();
+					ArrayList pilPoints = new ArrayList();
+					ArrayList flPoints = new ArrayList();
+					ArrayList hadlock1Points = new ArrayList();
+					ArrayList hadlock2Points = new ArrayList();
+					ArrayList hadlock3Points = new ArrayList();
+					ArrayList pipPoints = new ArrayList();
+					ArrayList shepardPoints = new ArrayList();
+					ArrayList campbellPoints = new ArrayList();
+					ArrayList pisPoints = new ArrayList();
 
 					string plodyTableName = ReferenceTableName(PLODY_KEY);
 					ArrayList plodRows = manager.LoadRows(plodyTableName, new string[] { PlodDataModule.BPD_KEY
@@ -886,19 +886,19 @@ namespace Lormebex.Ciaza.Ciaza16
 
 						//BPD
 						double val = (double)plodRow[0];
-						list.Add(new PointF((float)prawid_cial, (float)val));
+						bpdPoints.Add(new PointF((float)prawid_cial, (float)val));
 						//HC
 						val = (double)plodRow[1];
-						list1.Add(new PointF((float)prawid_cial, (float)val));
+						hcPoints.Add(new PointF((float)prawid_cial, (float)val));
 						//AC
 						val = (double)plodRow[2];
-						list2.Add(new PointF((float)prawid_cial, (float)val));
+						acPoints.Add(new PointF((float)prawid_cial, (float)val));
 						//PI
 						val = (double)plodRow[3];
-						list3.Add(new PointF((float)prawid_cial, (float)val));
+						piPoints.Add(new PointF((float)prawid_cial, (float)val));
 						//FL
 						val = (double)plodRow[4];
-						list5.Add(new PointF((float)prawid_cial, (float)val));
+						flPoints.Add(new PointF((float)prawid_cial, (float)val));
 						//Hadlock 1
 						string valStr = (string)plodRow[5];
 						double val2 = 0;
@@ -909,7 +909,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						catch (Exception)
 						{
 						}
-						list6.Add(new PointF((float)prawid_cial, (float)val2));
+						hadlock1Points.Add(new PointF((float)prawid_cial, (float)val2));
 						//Hadlock 2
 						valStr = (string)plodRow[6];
 						val2 = 0;
@@ -920,7 +920,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						catch (Exception)
 						{
 						}
-						list7.Add(new PointF((float)prawid_cial, (float)val2));
+						hadlock2Points.Add(new PointF((float)prawid_cial, (float)val2));
 						//Hadlock 3
 						valStr = (string)plodRow[7];
 						val2 = 0;
@@ -931,7 +931,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						catch (Exception)
 						{
 						}
-						list8.Add(new PointF((float)prawid_cial, (float)val2));
+						hadlock3Points.Add(new PointF((float)prawid_cial, (float)val2));
 						//Shepard
 						valStr = (string)plodRow[8];
 						val2 = 0;
@@ -942,7 +942,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						catch (Exception)
 						{
 						}
-						list10.Add(new PointF((float)prawid_cial, (float)val2));
+						shepardPoints.Add(new PointF((float)prawid_cial, (float)val2));
 						//Campbell
 						valStr = (string)plodRow[9];
 						val2 = 0;
@@ -953,7 +953,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						catch (Exception)
 						{
 						}
-						list11.Add(new PointF((float)prawid_cial, (float)val2));
+						campbellPoints.Add(new PointF((float)prawid_cial, (float)val2));
 					}
 
 
@@ -965,11 +965,11 @@ namespace Lormebex.Ciaza.Ciaza16
 							object[] plodRow = (object[])piPlodRows[j];
 	
 							double val = (double)plodRow[0];
-							list4.Add(new PointF((float)prawid_cial, (float)val));
+							pilPoints.Add(new PointF((float)prawid_cial, (float)val));
 							val = (double)plodRow[1];
-							list12.Add(new PointF((float)prawid_cial, (float)val));
+							pisPoints.Add(new PointF((float)prawid_cial, (float)val));
 							val = (double)plodRow[2];
-							list9.Add(new PointF((float)prawid_cial, (float)val));
+							pipPoints.Add(new PointF((float)prawid_cial, (float)val));
 						}
 
 						ArrayList conv;
@@ -979,7 +979,7 @@ namespace Lormebex.Ciaza.Ciaza16
 							conv = new ArrayList();
 							fullPILPoints[numerCiazy] = conv;
 						}
-						conv.Add(new DictionaryEntry(badanie_date, list4));
+						conv.Add(new DictionaryEntry(badanie_date, pilPoints));
 
 						conv = (ArrayList)fullPISPoints[numerCiazy];
 						if (conv == null)
@@ -987,7 +987,7 @@ namespace Lormebex.Ciaza.Ciaza16
 							conv = new ArrayList();
 							fullPISPoints[numerCiazy] = conv;
 						}
-						conv.Add(new DictionaryEntry(badanie_date, list12));
+						conv.Add(new DictionaryEntry(badanie_date, pisPoints));
 
 						conv = (ArrayList)fullPIPPoints[numerCiazy];
 						if (conv == null)
@@ -995,7 +995,7 @@ namespace Lormebex.Ciaza.Ciaza16
 							conv = new ArrayList();
 							fullPIPPoints[numerCiazy] = conv;
 						}
-						conv.Add(new DictionaryEntry(badanie_date, list9));
+						conv.Add(new DictionaryEntry(badanie_date, pipPoints));
 					}
 					catch
 					{
@@ -1007,7 +1007,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						pbbs = new ArrayList();
 						fullBPDPoints[numerCiazy] = pbbs;
 					}
-					pbbs.Add(new DictionaryEntry(badanie_date, list));
+					pbbs.Add(new DictionaryEntry(badanie_date, bpdPoints));
 
 					ArrayList phcs = (ArrayList)fullHCPoints[numerCiazy];
 					if (phcs == null)
@@ -1015,7 +1015,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						phcs = new ArrayList();
 						fullHCPoints[numerCiazy] = phcs;
 					}
-					phcs.Add(new DictionaryEntry(badanie_date, list1));
+					phcs.Add(new DictionaryEntry(badanie_date, hcPoints));
 
 					ArrayList pacs = (ArrayList)fullACPoints[numerCiazy];
 					if (pacs == null)
@@ -1023,7 +1023,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						pacs = new ArrayList();
 						fullACPoints[numerCiazy] = pacs;
 					}
-					pacs.Add(new DictionaryEntry(badanie_date, list2));
+					pacs.Add(new DictionaryEntry(badanie_date, acPoints));
 
 					ArrayList fls = (ArrayList)fullFLPoints[numerCiazy];
 					if (fls == null)
@@ -1032,7 +1032,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						fullFLPoints[numerCiazy] = fls;
 					}
 
-					fls.Add(new DictionaryEntry(badanie_date, list5));
+					fls.Add(new DictionaryEntry(badanie_date, flPoints));
 					ArrayList ppis = (ArrayList)fullPIPoints[numerCiazy];
 					if (ppis == null)
 					{
@@ -1040,7 +1040,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						fullPIPoints[numerCiazy] = ppis;
 					}
 
-					ppis.Add(new DictionaryEntry(badanie_date, list3));
+					ppis.Add(new DictionaryEntry(badanie_date, piPoints));
 					ArrayList h1s = (ArrayList)fullHadlock1Points[numerCiazy];
 					if (h1s == null)
 					{
@@ -1048,7 +1048,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						fullHadlock1Points[numerCiazy] = h1s;
 					}
 
-					h1s.Add(new DictionaryEntry(badanie_date, list6));
+					h1s.Add(new DictionaryEntry(badanie_date, hadlock1Points));
 					ArrayList h2s = (ArrayList)fullHadlock2Points[numerCiazy];
 					if (h2s == null)
 					{
@@ -1056,7 +1056,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						fullHadlock2Points[numerCiazy] = h2s;
 					}
 
-					h2s.Add(new DictionaryEntry(badanie_date, list7));
+					h2s.Add(new DictionaryEntry(badanie_date, hadlock2Points));
 					ArrayList h3s = (ArrayList)fullHadlock3Points[numerCiazy];
 					if (h3s == null)
 					{
@@ -1064,7 +1064,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						fullHadlock3Points[numerCiazy] = h3s;
 					}
 
-					h3s.Add(new DictionaryEntry(badanie_date, list8));
+					h3s.Add(new DictionaryEntry(badanie_date, hadlock3Points));
 					ArrayList shs = (ArrayList)fullShepardPoints[numerCiazy];
 					if (shs == null)
 					{
@@ -1072,7 +1072,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						fullShepardPoints[numerCiazy] = shs;
 					}
 
-					shs.Add(new DictionaryEntry(badanie_date, list10));
+					shs.Add(new DictionaryEntry(badanie_date, shepardPoints));
 					ArrayList cs = (ArrayList)fullCampbellPoints[numerCiazy];
 					if (cs == null)
 					{
@@ -1080,7 +1080,7 @@ namespace Lormebex.Ciaza.Ciaza16
 						fullCampbellPoints[numerCiazy] = cs;
 					}
 
-					cs.Add(new DictionaryEntry(badanie_date, list11));
+					cs.Add(new DictionaryEntry(badanie_date, campbellPoints));
 
 				}
 			}

@@ -605,19 +605,19 @@ namespace Lormebex.Ciaza.Ciaza16
             render.Write("Czaszka: ");
             render.Font(Render.DefaultFont);
 
-            int germ = GetInt(ANAT_CZASZKA_RADIO1);
-            if (germ == 1)
+            int czaszka = GetInt(ANAT_CZASZKA_RADIO1);
+            if (czaszka == 1)
             {
                 render.Write("prawidłowa. ");
             }
-            else if (germ == 2)
+            else if (czaszka == 2)
             {
                 render.Font(Render.DefaultUnderlineFont);
                 render.Write("nieprawidłowa. ");
                 render.Font(Render.DefaultFont);
             }
 
-            if (germ == 3)
+            if (czaszka == 3)
             {
                 render.Write("nie uwidoczniono. ");
             }
