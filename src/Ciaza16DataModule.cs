@@ -373,10 +373,9 @@ namespace Lormebex.Ciaza.Ciaza16
 				render.NewLine();
 				render.Write("   ");
 				render.SetMargin();
-				DataList plods = (DataList)this[PLODY_KEY];
-				for (int p = 1; p <= plods.Count; p++)
+				for (int p = 1; p <= plody.Count; p++)
 				{
-					PlodDataModule plod = (PlodDataModule)plods[p];
+					PlodDataModule plod = (PlodDataModule)plody[p];
 					render.Write("Płód " + p);
 					render.SetMargin();
 					// tętnica pępkowa
@@ -574,7 +573,6 @@ namespace Lormebex.Ciaza.Ciaza16
 			}
 
 			ArrayList wykresy = new ArrayList();
-			DataList plody2 = (DataList)this.data[PLODY_KEY];
 
 			Point wiek =FunHelp.getWeekDayFromTextPlus(GetString(CiazaDataModule.WIEK_CIAZOWY_KEY));
 			int wiek_dni = wiek.Y + wiek.X*7;
@@ -584,7 +582,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			if (GetBool(BPD_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.BPDWykres(0.5, 0.25);
-				plody2.SetWykres(ww, wiek_cial, PlodDataModule.BPD_KEY, "Płód");
+				plody.SetWykres(ww, wiek_cial, PlodDataModule.BPD_KEY, "Płód");
 
 				DaneOsoboweDataModule dane = (DaneOsoboweDataModule)this[DANE_OSOBOWE_KEY];
 				int numCiazy = (int)this[NUMER_CIAZY];
@@ -596,7 +594,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			if (GetBool(AC_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.ACWykres(0.5, 0.25);
-				plody2.SetWykres(ww, wiek_cial, PlodDataModule.AC_KEY, "Płód");
+				plody.SetWykres(ww, wiek_cial, PlodDataModule.AC_KEY, "Płód");
 
 				DaneOsoboweDataModule dane = (DaneOsoboweDataModule)this[DANE_OSOBOWE_KEY];
 				int numCiazy = (int)this[NUMER_CIAZY];
@@ -608,7 +606,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			if (GetBool(HC_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.HCWykres(0.5, 0.25);
-				plody2.SetWykres(ww, wiek_cial, PlodDataModule.HC_KEY, "Płód");
+				plody.SetWykres(ww, wiek_cial, PlodDataModule.HC_KEY, "Płód");
 
 				DaneOsoboweDataModule dane = (DaneOsoboweDataModule)this[DANE_OSOBOWE_KEY];
 				int numCiazy = (int)this[NUMER_CIAZY];
@@ -620,7 +618,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			if (GetBool(FL_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.FLWykres(0.5, 0.25);
-				plody2.SetWykres(ww, wiek_cial, PlodDataModule.FL_KEY, "Płód");
+				plody.SetWykres(ww, wiek_cial, PlodDataModule.FL_KEY, "Płód");
 
 				DaneOsoboweDataModule dane = (DaneOsoboweDataModule)this[DANE_OSOBOWE_KEY];
 				int numCiazy = (int)this[NUMER_CIAZY];
@@ -632,12 +630,12 @@ namespace Lormebex.Ciaza.Ciaza16
 			if (GetBool(WAGA_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww;
-				if (plody2.Count == 1)
+				if (plody.Count == 1)
 				{
 					ww = new Wykresy.Waga1Wykres(0.5, 0.25);
 				}
 				else
-				if (plody2.Count == 2)
+				if (plody.Count == 2)
 				{
 					ww = new Wykresy.Waga2Wykres(0.5, 0.25);
 				}
@@ -674,7 +672,7 @@ namespace Lormebex.Ciaza.Ciaza16
 					ww.Tytul = ww.Tytul + " (Hadlock 3)";
 				}
 
-				plody2.SetWykres(ww, wiek_cial, waga_key, "Płód");
+				plody.SetWykres(ww, wiek_cial, waga_key, "Płód");
 
 				DaneOsoboweDataModule dane = (DaneOsoboweDataModule)this[DANE_OSOBOWE_KEY];
 				int numCiazy = (int)this[NUMER_CIAZY];
@@ -686,7 +684,7 @@ namespace Lormebex.Ciaza.Ciaza16
 			if (GetBool(PI_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PIWykres(0.5, 0.25);
-				plody2.SetWykres(ww, wiek_cial, PlodDataModule.PEPOWINA_PI_KEY, "Płód");
+				plody.SetWykres(ww, wiek_cial, PlodDataModule.PEPOWINA_PI_KEY, "Płód");
 
 				DaneOsoboweDataModule dane = (DaneOsoboweDataModule)this[DANE_OSOBOWE_KEY];
 				int numCiazy = (int)this[NUMER_CIAZY];
@@ -698,21 +696,21 @@ namespace Lormebex.Ciaza.Ciaza16
 			if (GetBool(PI_PRAWY_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PIRWykres(0.5, 0.25);
-				plody2.SetWykres(ww, wiek_cial, PlodDataModule.PRAWA_PI_KEY, "Płód");
+				plody.SetWykres(ww, wiek_cial, PlodDataModule.PRAWA_PI_KEY, "Płód");
 				ww.Druk();
 				wykresy.Add(ww);
 			}
 			if (GetBool(PI_LEWY_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PILWykres(0.5, 0.25);
-				plody2.SetWykres(ww, wiek_cial, PlodDataModule.LEWA_PI_KEY, "Płód");
+				plody.SetWykres(ww, wiek_cial, PlodDataModule.LEWA_PI_KEY, "Płód");
 				ww.Druk();
 				wykresy.Add(ww);
 			}
 			if (GetBool(PI_SROD_WYKRES_KEY))
 			{
 				Wykresy.Wykres ww = new Wykresy.PISRWykres(0.5, 0.25);
-				plody2.SetWykres(ww, wiek_cial, PlodDataModule.SRODKOWA_PI_KEY, "Płód");
+				plody.SetWykres(ww, wiek_cial, PlodDataModule.SRODKOWA_PI_KEY, "Płód");
 				ww.Druk();
 				wykresy.Add(ww);
 			}
